@@ -1,0 +1,255 @@
+using VALNEVIK.Huxley.API.Entities;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
+using VALNEVIK.Huxley.RF.API.Data.Enums;
+using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
+
+namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account
+{
+    public class RFAccountHistoryDataModel : RFDataModel
+    {
+        public RFAccountHistoryDataModel(IRptAccountHistory ledgerModel)
+        {
+            Record = ledgerModel;
+        }
+
+        private IRptAccountHistory Record { get; set; }
+
+        public override int Id
+        {
+            get { return Record.Id; }
+        }
+
+        public int AccountId
+        {
+            get { return Record.AccountId; }
+        }
+
+        public short AccountType
+        {
+            get { return Record.AccountType; }
+        }
+
+        public string AccountNumber
+        {
+            get { return Record.Identifier; }
+        }
+
+         public string AccountName
+        {
+            get { return Record.AccountName; }
+        }
+
+        public decimal OpeningBalance
+        {
+            get { return Record.OpeningBalance; }
+        }
+
+        public int ChartLevel
+        {
+            get { return Record.ChartLevel; }
+        }
+
+        #region 12 Periods of Budget
+
+        public decimal BudgetPeriod1
+        {
+            get { return Record.BudgetPeriod1; }
+        }
+
+        public decimal BudgetPeriod2
+        {
+            get { return Record.BudgetPeriod2; }
+        }
+
+        public decimal BudgetPeriod3
+        {
+            get { return Record.BudgetPeriod3; }
+        }
+
+        public decimal BudgetPeriod4
+        {
+            get { return Record.BudgetPeriod4; }
+        }
+
+        public decimal BudgetPeriod5
+        {
+            get { return Record.BudgetPeriod5; }
+        }
+
+        public decimal BudgetPeriod6
+        {
+            get { return Record.BudgetPeriod6; }
+        }
+
+        public decimal BudgetPeriod7
+        {
+            get { return Record.BudgetPeriod7; }
+        }
+
+        public decimal BudgetPeriod8
+        {
+            get { return Record.BudgetPeriod8; }
+        }
+
+        public decimal BudgetPeriod9
+        {
+            get { return Record.BudgetPeriod9; }
+        }
+
+        public decimal BudgetPeriod10
+        {
+            get { return Record.BudgetPeriod10; }
+        }
+
+        public decimal BudgetPeriod11
+        {
+            get { return Record.BudgetPeriod11; }
+        }
+
+        public decimal BudgetPeriod12
+        {
+            get { return Record.BudgetPeriod12; }
+        }
+
+        #endregion
+
+        #region 13 Periods of CY
+
+        public decimal CYPeriod1
+        {
+            get { return Record.CYPeriod1; }
+        }
+
+        public decimal CYPeriod2
+        {
+            get { return Record.CYPeriod2; }
+        }
+
+        public decimal CYPeriod3
+        {
+            get { return Record.CYPeriod3; }
+        }
+
+        public decimal CYPeriod4
+        {
+            get { return Record.CYPeriod4; }
+        }
+
+        public decimal CYPeriod5
+        {
+            get { return Record.CYPeriod5; }
+        }
+
+        public decimal CYPeriod6
+        {
+            get { return Record.CYPeriod6; }
+        }
+
+        public decimal CYPeriod7
+        {
+            get { return Record.CYPeriod7; }
+        }
+
+        public decimal CYPeriod8
+        {
+            get { return Record.CYPeriod8; }
+        }
+
+        public decimal CYPeriod9
+        {
+            get { return Record.CYPeriod9; }
+        }
+
+        public decimal CYPeriod10
+        {
+            get { return Record.CYPeriod10; }
+        }
+
+        public decimal CYPeriod11
+        {
+            get { return Record.CYPeriod11; }
+        }
+
+        public decimal CYPeriod12
+        {
+            get { return Record.CYPeriod12; }
+        }
+
+        public decimal CurrentYearEndAdjustment
+        {
+            get { return Record.CurrentYearEndAdjustment; }
+        }
+
+        #endregion
+
+        #region 13 Periods of LY
+
+        public decimal LYPeriod1
+        {
+            get { return Record.LYPeriod1; }
+        }
+
+        public decimal LYPeriod2
+        {
+            get { return Record.LYPeriod2; }
+        }
+
+        public decimal LYPeriod3
+        {
+            get { return Record.LYPeriod3; }
+        }
+
+        public decimal LYPeriod4
+        {
+            get { return Record.LYPeriod4; }
+        }
+
+        public decimal LYPeriod5
+        {
+            get { return Record.LYPeriod5; }
+        }
+
+        public decimal LYPeriod6
+        {
+            get { return Record.LYPeriod6; }
+        }
+
+        public decimal LYPeriod7
+        {
+            get { return Record.LYPeriod7; }
+        }
+
+        public decimal LYPeriod8
+        {
+            get { return Record.LYPeriod8; }
+        }
+
+        public decimal LYPeriod9
+        {
+            get { return Record.LYPeriod9; }
+        }
+
+        public decimal LYPeriod10
+        {
+            get { return Record.LYPeriod10; }
+        }
+
+        public decimal LYPeriod11
+        {
+            get { return Record.LYPeriod11; }
+        }
+
+        public decimal LYPeriod12
+        {
+            get { return Record.LYPeriod12; }
+        }
+
+        public decimal LastYearEndAdjustment
+        {
+            get { return Record.LastYearEndAdjustment; }
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
+{
+    public sealed partial class RFDataViewModelRepository
+    {
+    }
+}

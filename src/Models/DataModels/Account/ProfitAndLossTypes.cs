@@ -1,0 +1,7 @@
+namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account.ProfitAndLoss
+{
+    public enum ProfitAndLossType
+    {
+        GrossProfit, OperatingProfit, NetProfit, ProfitSplit
+    }
+}

@@ -1,0 +1,37 @@
+namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Common
+{
+    public enum TermsDateOfMonth
+    {
+        First,
+        Second,
+        Third,
+        Fourth,
+        Fifth,
+        Sixth,
+        Seventh,
+        Eighth,
+        Ninth,
+        Tenth,
+        Eleventh,
+        Twelfth,
+        Thirteenth,
+        Fourteenth,
+        Fifteenth,
+        Sixteenth,
+        Seventeenth,
+        Eighteenth,
+        Nineteenth,
+        Twentieth,
+        TwentyFirst,
+        TwentySecond,
+        TwentyThird,
+        TwentyFourth,
+        TwentyFifth,
+        TwentySixth,
+        TwentySeventh,
+        TwentyEighth,
+        TwentyNinth,
+        Thirtieth,
+        EOM
+    }
+}
