@@ -1,0 +1,13 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.API.Core.Validation
+{
+    public enum Severity
+    {
+        Error,
+        Information,
+        Warning,
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.API.Extensions
+{
+    public interface IEmployeePaymentTemplateEntitlementLine
+    {
+    }
+}

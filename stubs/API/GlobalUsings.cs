@@ -1,0 +1,21 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+global using VALNEVIK.Huxley.API.ApplicationServices.FormAppendix;
+global using VALNEVIK.Huxley.API.Configuration;
+global using VALNEVIK.Huxley.API.Constants;
+global using VALNEVIK.Huxley.API.Core;
+global using VALNEVIK.Huxley.API.Core.Models;
+global using VALNEVIK.Huxley.API.Core.Validation;
+global using VALNEVIK.Huxley.API.DTO;
+global using VALNEVIK.Huxley.API.Entities;
+global using VALNEVIK.Huxley.API.Entities.CommonEntityComponents;
+global using VALNEVIK.Huxley.API.Entities.Lines;
+global using VALNEVIK.Huxley.API.Entities.MPS.ImportAssist;
+global using VALNEVIK.Huxley.API.Entities.Payroll;
+global using VALNEVIK.Huxley.API.Entities.PayrollAU;
+global using VALNEVIK.Huxley.API.Enums;
+global using VALNEVIK.Huxley.API.Enums.Payroll;
+global using VALNEVIK.Huxley.API.Extensions;
+global using VALNEVIK.Huxley.API.Projections;
+global using VALNEVIK.Huxley.API.Services.Entities;
+global using VALNEVIK.Huxley.API.Services.Forms;
+global using VALNEVIK.Huxley.API.ValueObjects;

@@ -1,0 +1,20 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Invoices.Base
+{
+    public enum InvLineType
+    {
+        Notes,
+        Quote,
+    }
+
+    public interface IFrmInvoiceHeader
+    {
+    }
+
+    public interface IFrmInvoiceTaxLine
+    {
+    }
+}

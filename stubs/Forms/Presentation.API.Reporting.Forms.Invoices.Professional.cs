@@ -1,0 +1,14 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Invoices.Professional
+{
+    public interface IFrmProfessionalInvoiceLines
+    {
+    }
+
+    public interface IFrmProfessionalInvoiceHeader
+    {
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+global using VALNEVIK.Huxley.Client.Resources;
+global using VALNEVIK.Huxley.ControlModel;
+global using VALNEVIK.Huxley.Huxley.Report.API;
+global using VALNEVIK.Huxley.Presentation.API;
+global using VALNEVIK.Huxley.Presentation.API.Enum;
+global using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
+global using VALNEVIK.Huxley.PresentationDomain.Reporting.Common;
+global using VALNEVIK.Huxley.PresentationDomain.Reporting.Entities.Cards;
+global using VALNEVIK.Huxley.Report.API.Entities;
+global using VALNEVIK.Huxley.Report.API.FilterProperties;
+global using VALNEVIK.Huxley.Report.API.FilterProperties.Categories;
+global using VALNEVIK.Huxley.Report.API.FilterProperties.Inventory;
+global using VALNEVIK.Huxley.Report.API.FilterProperties.Purchases;
+global using VALNEVIK.Huxley.Report.API.Inventory;
+global using VALNEVIK.Huxley.Services.Presentation.Common.ReportEntityMapping;
+global using VALNEVIK.Huxley.Services.Presentation.Helper;
+global using VALNEVIK.Huxley.Services.Presentation.Reporting.Forms.Payroll;
+global using VALNEVIK.Huxley.Services.Presentation.Reporting.Reports.GstSalesTax;
+global using VALNEVIK.Huxley.Services.Presentation.Reporting.Reports.Payroll;
+global using VALNEVIK.Huxley.UI.API.Base;
+global using VALNEVIK.Huxley.UI.API.Enums;
+global using VALNEVIK.Huxley.Utilities.ARLive.Account;
+global using VALNEVIK.Huxley.VersionIndependent.Utilities.Forms;
+global using VALNEVIK.Huxley.VersionIndependent.Utilities.Logging;

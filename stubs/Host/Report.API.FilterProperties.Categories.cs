@@ -1,0 +1,14 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Report.API.FilterProperties.Categories
+{
+    public class RfItemFilterGroup
+    {
+    }
+
+    public class SetType
+    {
+    }
+}

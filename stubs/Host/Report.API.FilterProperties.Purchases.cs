@@ -1,0 +1,26 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Report.API.FilterProperties.Purchases
+{
+    public class RfItemSaleSummaryFilterProperties
+    {
+    }
+
+    public class RfItemPurchasesFilterProperties
+    {
+    }
+
+    public class RfItemAnalysePurchasesMultiPeriodFilterProperties
+    {
+    }
+
+    public class RfItemAnalyseSalesMultiPeriodFilterProperties
+    {
+    }
+
+    public class RfAccountTransactionsAccrualFilterProperties
+    {
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Services.Presentation.Common.ReportEntityMapping
+{
+    public class CurrencyPositionOfSymbol
+    {
+    }
+
+    public class CurrencyNegativeNumberFormat
+    {
+    }
+
+    public interface IUICompanyRecord
+    {
+    }
+}

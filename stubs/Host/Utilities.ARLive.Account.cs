@@ -1,0 +1,11 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Utilities.ARLive.Account
+{
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+    public class AccountTypeAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,15 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.RF.API.Reports.Models
+{
+    public interface IRFSortingEx
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+    public class SortableFieldAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the Huxley host application: declarations with only the members that src/ calls.
+using System;
+using System.Collections.Generic;
+
+namespace VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts.Jobs
+{
+    public interface IRptJobs
+    {
+    }
+
+    public interface IRptJobsBudgetHistory
+    {
+    }
+
+    public interface IRptJobsHistory
+    {
+    }
+}
