@@ -26,7 +26,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
     using VALNEVIK.Huxley.RF.API.Core.ViewModels;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.CompanyDataAuditor;
-    using VALNEVIK.Huxley.RF.Data.Models.DataModels.CompanyDataHealthCheck;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.TransactionJournals;

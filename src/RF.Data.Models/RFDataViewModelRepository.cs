@@ -11,15 +11,11 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.StockInventory;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.StockMgmt;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.Report.API;
-using VALNEVIK.Huxley.RF.Data.Models.SalesDelivery;
 using VALNEVIK.Huxley.Repository.API.ExoticTaxes;
-using VALNEVIK.Huxley.RF.Data.Models.ExoticTaxes;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.ExoticTaxes;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Banking;
-using VALNEVIK.Huxley.RF.Data.Models.Banking;
 
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService

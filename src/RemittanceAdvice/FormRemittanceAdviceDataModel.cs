@@ -274,7 +274,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.RemittanceAdvice
 		/// <summary>
 		/// Date
 		/// </summary>
-		public DateTime? Date { get { return Utilities.DateUtility.NowForClient.Invoke(); } }
+		public DateTime? Date { get { return VALNEVIK.Huxley.Utilities.DateUtility.NowForClient.Invoke(); } }
 
 		/// <summary>
 		/// Memo

@@ -13,7 +13,6 @@ using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account.Exceptions;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Accounts.Exceptions;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common.Reporting;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.TimeBilling;
 using VALNEVIK.Huxley.UI.API.Base;

@@ -4,10 +4,6 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.API.Entities.Lines
 {
-    public interface ICashPaymentEvent
-    {
-    }
-
     public interface ICashPaymentEventLineBase
     {
     }

@@ -7,12 +7,25 @@ namespace VALNEVIK.Huxley.API.Enums.Payroll
     public enum SuperannuationContributionBasis
     {
         EmployeeAdditional,
-        GetLocalisedText,
         None,
         Ordinary,
         Salary,
         SalarySacrifice,
         Surcharge,
         Wage,
+    }
+
+    public enum PaymentMethodEmployee
+    {
+    }
+
+    public enum DeductionCalculationBasis
+    {
+        FlatAmount,
+    }
+
+    public enum WagePayrollCategoryType
+    {
+        TimeBilling,
     }
 }

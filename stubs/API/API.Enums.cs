@@ -4,32 +4,49 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.API.Enums
 {
-    public class SourceJournalTypes
+    public enum SourceJournalTypes
+    {
+        Sale,
+        OpeningBalance,
+    }
+
+    public enum Period13Options
     {
     }
 
-    public class Period13Options
+    public enum BusinessEventOfType
     {
     }
 
-    public class BusinessEventOfType
+    public enum DocumentAction
     {
     }
 
-    public class DocumentAction
+    public enum EmployeePaymentTypeEnum
     {
     }
 
-    public interface ISaleEvent
+    public enum SourceJournalType
     {
+        General,
+        Sales,
+        Purchase,
+        CashPayment,
+        CashReceipt,
+        Inventory,
     }
 
-    public class EmployeePaymentTypeEnum
+    public enum NZGSTAccountingBasis
     {
+        Invoice,
+        Payments,
+        Hybrid,
     }
 
-    public interface ICustomReport
+    // src compares WageTypeId with (int)WageType.Hourly; 0 (not set) is not hourly.
+    public enum WageType
     {
+        Hourly = 1,
     }
 
     public enum STPCategory

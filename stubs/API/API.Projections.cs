@@ -6,5 +6,8 @@ namespace VALNEVIK.Huxley.API.Projections
 {
     public interface IPayrollCategoryProjection
     {
+        string Description { get; set; }
+
+        int? CalculationBasis { get; set; }
     }
 }

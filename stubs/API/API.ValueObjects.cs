@@ -13,6 +13,7 @@ namespace VALNEVIK.Huxley.API.ValueObjects
         DaysInTheFollowingMonth,
         DaysInTheNextMonth,
         DaysOfTheNextMonth,
+        Due14thAfterMonthOf,
         DueEndOfMonth,
         Month,
         MonthlyDaysAfterInvoiceDate,

@@ -6,9 +6,27 @@ namespace VALNEVIK.Huxley.Client.Resources
 {
     public interface IDefaultAccountSummary
     {
+        int DefaultSorting { get; set; }
+
+        int Id { get; set; }
+
+        bool IsNeeded { get; set; }
+
+        IAccountSummary LinkedAccount { get; set; }
+
+        int? LinkedAccountId { get; set; }
+
+        DefaultAccountSettingType SetttingType { get; set; }
+
+        DefaultAccountSetttingTypeGroup SetttingTypeGroup { get; set; }
     }
 
     public interface IAccountSummary
     {
+        string Identifier { get; set; }
+
+        bool IsCredit { get; set; }
+
+        SubAccountType SubType { get; set; }
     }
 }

@@ -6,5 +6,8 @@ namespace VALNEVIK.Huxley.ControlModel
 {
     public interface IPaymentMethodList
     {
+        string Description { get; set; }
+
+        int ID { get; set; }
     }
 }

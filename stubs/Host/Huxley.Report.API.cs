@@ -2,25 +2,31 @@
 using System;
 using System.Collections.Generic;
 
-namespace VALNEVIK.Huxley.Huxley.Report.API
+// Named by the top-level "using Huxley.Report.API;" of RFEmploymentDetailsDataModel.cs (a namespace of another version
+// of the product, outside VALNEVIK): the enums of the employment details row.
+namespace Huxley.Report.API
 {
-    public class Gender
+    public enum Gender
     {
     }
 
-    public class EmploymentType
+    public enum EmploymentType
     {
     }
 
-    public class EmploymentCategory
+    public enum EmploymentCategory
     {
     }
 
-    public class FrequencyOfPay
+    public enum FrequencyOfPay
     {
     }
 
-    public class EmployeePayBasis
+    public enum EmployeePayBasis
+    {
+    }
+
+    public enum TerminationMethod
     {
     }
 }

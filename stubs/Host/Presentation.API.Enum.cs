@@ -6,5 +6,14 @@ namespace VALNEVIK.Huxley.Presentation.API.Enum
 {
     public interface IAccountsSummary
     {
+        AccountType AcctType { get; set; }
+
+        string AccountName { get; set; }
+
+        string Identifier { get; set; }
+
+        DateTime? LastReconcileDate { get; set; }
+
+        SubAccountType SubType { get; set; }
     }
 }

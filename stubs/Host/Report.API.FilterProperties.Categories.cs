@@ -4,11 +4,7 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.Report.API.FilterProperties.Categories
 {
-    public class RfItemFilterGroup
-    {
-    }
-
-    public class SetType
+    public enum RfItemFilterGroup
     {
     }
 }

@@ -4,23 +4,11 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.Report.API.FilterProperties.Purchases
 {
-    public class RfItemSaleSummaryFilterProperties
-    {
-    }
-
     public class RfItemPurchasesFilterProperties
     {
     }
 
     public class RfItemAnalysePurchasesMultiPeriodFilterProperties
-    {
-    }
-
-    public class RfItemAnalyseSalesMultiPeriodFilterProperties
-    {
-    }
-
-    public class RfAccountTransactionsAccrualFilterProperties
     {
     }
 }

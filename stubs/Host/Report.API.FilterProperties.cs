@@ -7,4 +7,8 @@ namespace VALNEVIK.Huxley.Report.API.FilterProperties
     public class RfGeneralLedgerDetailFilterProperties
     {
     }
+
+    public class RFSupplierPaymentHistoryFilterProperties
+    {
+    }
 }

@@ -4,14 +4,6 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.Report.API.Inventory
 {
-    public class RfItemAnalyseSalesFilterProperties
-    {
-    }
-
-    public class RfItemListSummaryFilterProperties
-    {
-    }
-
     public class RfAnalyseInventorySummaryFilterProperties
     {
     }
@@ -20,43 +12,21 @@ namespace VALNEVIK.Huxley.Report.API.Inventory
     {
     }
 
+    public class RfItemListSummaryFilterProperties
+    {
+    }
+
     public class RfItemRegisterDetailsFilterProperties
     {
+        public DateTime DateFrom { get; set; }
     }
 
     public class RfItemRegisterSummaryFilterProperties
     {
+        public DateTime AsOfDate { get; set; }
     }
 
     public class RfPriceAnalysisFilterProperties
-    {
-    }
-
-    public class RfItemSalesHistoryFilterProperties
-    {
-    }
-
-    public interface IUIProductProfile
-    {
-    }
-
-    public interface IBaseBusinessEventSummary
-    {
-    }
-
-    public class AccountDetailType
-    {
-    }
-
-    public class CardDetailType
-    {
-    }
-
-    public class CardDetailPayrollSubType
-    {
-    }
-
-    public class RFSupplierPaymentHistoryFilterProperties
     {
     }
 }

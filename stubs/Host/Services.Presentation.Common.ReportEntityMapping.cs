@@ -4,15 +4,17 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.Services.Presentation.Common.ReportEntityMapping
 {
-    public class CurrencyPositionOfSymbol
+    public enum CurrencyPositionOfSymbol
     {
+        Front,
     }
 
-    public class CurrencyNegativeNumberFormat
+    public enum CurrencyNegativeNumberFormat
     {
-    }
-
-    public interface IUICompanyRecord
-    {
+        BracketsAroundSymbol,
+        BracketsBeforeSymbol,
+        BracketsWithMinusSign,
+        MinusSign,
+        SymbolBeforeMinusSign,
     }
 }

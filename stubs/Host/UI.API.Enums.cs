@@ -4,24 +4,83 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.UI.API.Enums
 {
-    public class SuperannuationPaymentsType
+    public enum EditMode
     {
-    }
-
-    public class InventoryItemDetailType
-    {
-    }
-
-    public enum UIViewType
-    {
-        Main,
-    }
-
-    public class EditMode
-    {
+        Edit,
+        View,
     }
 
     public class EntityInfo
     {
+    }
+
+    public enum AccountDetailType
+    {
+    }
+
+    public enum CardDetailType
+    {
+    }
+
+    public enum CardDetailPayrollSubType
+    {
+    }
+
+    public enum InventoryItemDetailType
+    {
+    }
+
+    public enum SuperannuationPaymentsType
+    {
+    }
+
+    public enum SpendMoneyActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum ReceiveMoneyActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum RecordJournalActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum TransferMoneyActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum PurchaseBillActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum PurchaseOrderActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum PurchaseQuoteActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum SaleInvoiceActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum SaleOrderActionParameter
+    {
+        NewFromExisitingTransferMoney,
+    }
+
+    public enum SaleQuoteActionParameter
+    {
+        NewFromExisitingTransferMoney,
     }
 }

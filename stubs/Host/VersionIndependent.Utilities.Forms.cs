@@ -6,5 +6,6 @@ namespace VALNEVIK.Huxley.VersionIndependent.Utilities.Forms
 {
     public interface IDocumentConverter
     {
+        byte[] AppendPdf(byte[] pdfBytes, byte[] appendixPdf);
     }
 }

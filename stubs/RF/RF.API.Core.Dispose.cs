@@ -4,7 +4,10 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.RF.API.Core.Dispose
 {
-    public interface IRFDataViewModel
+    /// <summary>
+    /// A report view model; RFDataViewModel (src) implements it.
+    /// </summary>
+    public interface IRFDataViewModel : IDisposable
     {
     }
 }

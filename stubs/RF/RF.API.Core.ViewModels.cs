@@ -4,23 +4,28 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.RF.API.Core.ViewModels
 {
+    /// <summary>
+    /// A row of a report; RFDataModel and the lookup data models (src) implement it.
+    /// </summary>
     public interface IRFDataModel
     {
+        int Id { get; }
+
+        Type ModelType { get; }
     }
 
-    public interface IAccountLookup
+    /// <summary>
+    /// Named parameters of a report or form (a value may itself be a collection).
+    /// </summary>
+    public class RFDataParameterCollection : Dictionary<string, object>
     {
-    }
-
-    public interface IActivityLookup
-    {
-    }
-
-    public interface ICategoryLookup
-    {
-    }
-
-    public class RFDataParameterCollection
-    {
+        /// <summary>
+        /// The value of the key, or null when the collection has no such key.
+        /// </summary>
+        public object GetValueElseDefault(string key)
+        {
+            object value;
+            return key != null && TryGetValue(key, out value) ? value : null;
+        }
     }
 }

@@ -4,15 +4,24 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.RF.API.Core
 {
-    public class PayMethod
+    /// <summary>
+    /// How an employee is paid (card detail report).
+    /// </summary>
+    public enum PayMethod
     {
     }
 
-    public class PurchaseLayoutType
+    /// <summary>
+    /// Default purchase layout of a supplier card.
+    /// </summary>
+    public enum PurchaseLayoutType
     {
     }
 
-    public class InvoiceLayoutType
+    /// <summary>
+    /// Default invoice layout of a customer card.
+    /// </summary>
+    public enum InvoiceLayoutType
     {
     }
 }

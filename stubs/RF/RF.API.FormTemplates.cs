@@ -1,28 +1,39 @@
 // Stand-in for the Huxley host application: declarations with only the members that src/ calls.
 using System;
 using System.Collections.Generic;
+using VALNEVIK.Huxley.RF.API.FormTemplates.Parameters.Invoices;
 
 namespace VALNEVIK.Huxley.RF.API.FormTemplates
 {
+    /// <summary>
+    /// The built-in form templates. The item and service invoice templates that src's invoice data models name
+    /// carry their form category (read by FormDataModelRepository.GetFormCategoryAndSubCategory).
+    /// </summary>
     public enum FormTemplateType
     {
         A4_ClearDesignFormUniversalDebit,
         A5Landscape_ClearDesignFormUniversalDebit,
-        AustralasiaPurchaseOrderCopy,
         AustralasiaePurchaseOrder,
+        AustralasiaPurchaseOrderCopy,
+        Australia,
         BlankColumnHeadings,
         BoxedPerLine,
+        Canada,
         Cheque14,
         Cheque15,
         Cheque16,
         Cheque17,
+        CI,
+        CO_W,
         CombinedPayChequeA4,
         CombinedPayChequeDL,
         CombinedPayChequePad,
         CombinedPayChequeSingle,
         Default,
+        DO_W,
         EmailEinvoice,
         EmailEinvoiceNz,
+        ER_W,
         ExistingItemPurchaseOrder,
         ExistingItemPurchaseQuote,
         ExistingProfessionalPurchaseOrder,
@@ -39,6 +50,8 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         FSPOst,
         FSPOstFullHeight,
         FSPOstHalfHeight,
+        FullSizeFormTemplate,
+        FullSizeFormTemplate_MultiLine,
         GenericInvoice,
         GenericInvoiceSelectable,
         GenericOrigatron,
@@ -46,17 +59,23 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         GenericOrigatronInvoiceSelectable,
         GenericOrigatronSelectable,
         Gold,
+        HalfSizeFormTemplateA4,
+        HalfSizeFormTemplateA4_MultiLine,
+        HalfSizeFormTemplateLetter,
+        HalfSizeFormTemplateLetter_MultiLine,
+        IN_W,
         Invoice,
-        InvoiceA4Portrait,
-        InvoiceA5Portrait,
-        InvoiceEnvDLPortrait,
-        InvoiceLetterPortrait,
-        InvoiceTemplate,
         Invoice_Email,
         Invoice_Email_Duplicate,
         Invoice_Email_New_Branding,
         Invoice_Pre_Printed_Form,
         Invoice_Pre_Printed_Form_Duplicate,
+        InvoiceA4Portrait,
+        InvoiceA5Portrait,
+        InvoiceEnvDLPortrait,
+        InvoiceLetterPortrait,
+        InvoiceTemplate,
+        InvPrintEmailOption,
         Item01,
         Item02,
         Item03,
@@ -69,11 +88,16 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         ItemClassic,
         ItemFull,
         ItemMac,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Item_Invoice)]
         ItemPreprinted_Invoice,
-        ItemPreprinted_InvoiceB4Print,
-        ItemPreprinted_InvoiceNoBackOrders,
-        ItemPreprinted_InvoiceNoBackOrdersB4Print,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Item_Invoice)]
         ItemPreprinted_Invoice_UK,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Item_Invoice)]
+        ItemPreprinted_InvoiceB4Print,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Item_Invoice)]
+        ItemPreprinted_InvoiceNoBackOrders,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Item_Invoice)]
+        ItemPreprinted_InvoiceNoBackOrdersB4Print,
         ItemPreprinted_Order,
         ItemPreprinted_OrderB4Print,
         ItemPreprinted_OrderNoBackOrders,
@@ -83,13 +107,18 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         ItemPreprinted_Quote,
         ItemPreprinted_QuoteB4Print,
         ItemSaleOrderTemplate,
-        LetterPortraitStatement_ClearDesignFormUniversalDebit,
         LetterPortrait_ClearDesignFormUniversalDebit,
+        LetterPortraitStatement_ClearDesignFormUniversalDebit,
         NewItemPurchaseOrder,
         NewItemPurchaseQuote,
         NewProfessionalPurchaseOrder,
         NewProfessionalPurchaseQuote,
         NoLines,
+        OR_W,
+        PaintTradeInvoice,
+        PaintTradeQuote,
+        PaintTradeSalesOrder,
+        PaintTradeTaxInvoice,
         PDFItemEInvoice,
         PDFItemEInvoiceNz,
         PDFItemInvoice,
@@ -98,39 +127,83 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         PDFServiceEinvoiceNz,
         PDFServiceInvoice,
         PDFServiceInvoiceNz,
-        PaintTradeInvoice,
-        PaintTradeQuote,
-        PaintTradeSalesOrder,
-        PaintTradeTaxInvoice,
+        PI_W,
         PickingSlips,
-        PortraitGenericReportwPrices,
-        PortraitGenericReportwPricesSelectable,
+        POLandscapeA4,
+        POLandscapeA4LetterHead,
+        POLandscapeA4WithStandAndTerm,
+        POLandscapeA5,
+        POLandscapeA5LetterHead,
+        POLandscapeA5WithStandAndTerm,
+        POPortraitA4,
+        POPortraitA4LetterHead,
+        POPortraitA4WithStandAndTerm,
+        POPortraitA5,
+        POPortraitA5LetterHead,
+        POPortraitA5WithStandAndTerm,
+        PortraitBilliInvoice,
+        PortraitFormInvoice,
         PortraitGenericReportwoPrices,
         PortraitGenericReportwoPricesSelectable,
+        PortraitGenericReportwPrices,
+        PortraitGenericReportwPricesSelectable,
         PortraitInvoiceJobsReportwPrices,
         PortraitInvoiceJobsReportwPricesSelectable,
+        PortraitMultiInvoice,
         PrintedPurchaseOrderFormTemplateCopy,
         PrintedPurchaseOrderFormTemplateType,
         PrintedPurchaseOrderFormTemplateTypeNoPrices,
         PrintedPurchaseOrderFormTemplateTypeNoPricesCopy,
         Professional,
         ProfessionalBasic,
+        ProfessionalCashSale5_5,
+        ProfessionalCashSale8_5,
+        ProfessionalCashSaleA4,
         ProfessionalClassic,
         ProfessionalFull,
         ProfessionalInvoice,
+        ProfessionalInvoice5_5,
+        ProfessionalInvoice8_5,
+        ProfessionalInvoiceA4,
         ProfessionalMac,
+        ProfessionalOrder5_5,
+        ProfessionalOrder8_5,
+        ProfessionalOrderA4,
         ProfessionalPurchase,
         ProfessionalPurchaseOrderA4Landscape,
         ProfessionalPurchaseOrderA4Portrait,
         ProfessionalPurchaseOrderLetterLandscape,
         ProfessionalPurchaseOrderLetterPortrait,
+        ProfessionalQuote5_5,
+        ProfessionalQuote8_5,
+        ProfessionalQuoteA4,
+        ProfessionalServiceInvoiceA4,
         ProgressInvoiceTemplate,
         PurchaseInvoice,
         PurchaseOrder,
+        PurchaseOrder1Col,
+        PurchaseOrder1ColLayoutTwo,
+        PurchaseOrder2Col,
+        PurchaseOrder2ColLayoutTwo,
+        PurchaseOrder3Col,
+        PurchaseOrder3ColLayoutTwo,
         PurchaseOrderFormTemplateType,
         PurchaseOrderFormTemplateTypeCopy,
         PurchaseOrderFormTemplateTypeNoPrices,
         PurchaseOrderFormTemplateTypeNoPricesCopy,
+        PurchaseOrderHours1Col,
+        PurchaseOrderHours1ColLayoutTwo,
+        PurchaseOrderHours2Col,
+        PurchaseOrderHours2ColLayoutTwo,
+        PurchaseOrderHours3Col,
+        PurchaseOrderHours3ColLayoutTwo,
+        PurchaseOrdersIxdazoProductive,
+        PurchaseOrdersIxdazoProfessional,
+        PurchaseOrdersLocaltaxAssetsUKProductive,
+        PurchaseOrdersLocaltaxAssetsUKProfessional,
+        PurchaseOrdersProductive,
+        PurchaseOrdersProfessional,
+        QU_W,
         Quote,
         QuoteA4Landscape,
         QuoteA4Portrait,
@@ -159,33 +232,99 @@ namespace VALNEVIK.Huxley.RF.API.FormTemplates
         ServiceClassic,
         ServiceFull,
         ServiceInvoice,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceBasic,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceBasicLetterhead,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceBasicTax,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceLetterhead,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceLetterheadPlainPaper,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoicePlainPaper,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoicePrePrinted,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoicePrePrintedPlainPaper,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceWithRemittance,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceInvoiceWithRemittancePlainPaper,
         ServiceMac,
         ServiceOrder,
         ServicePurchase,
         ServicePurchaseOrder,
         ServiceQuote,
         ServiceSaleOrder,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceTaxInvoice,
+        [FormType(FormCategories.Invoice_Printing, FormSubCategories.Service_Invoice)]
+        ServiceTaxInvoiceWithRemittance,
+        SI_W,
         SimpleInvoiceTemplate,
+        SimplePurchaseOrdersIxdazoProductive,
+        SimplePurchaseOrdersIxdazoProfessional,
+        SimplePurchaseOrdersLocaltaxAssetsUKProductive,
+        SimplePurchaseOrdersLocaltaxAssetsUKProfessional,
+        SimplePurchaseOrdersProductive,
+        SimplePurchaseOrdersProfessional,
         StandardFormTemplate,
+        StatementDetailedPayable,
+        StatementDetailedReceivable,
+        StatementSnapshot,
+        StatementSnapshotCombined,
+        StatementSnapshotPayable,
+        StatementSnapshotReceivable,
         Tax_Invoice_Email,
         Tax_Invoice_Email_Duplicate,
         Tax_Invoice_Email_New_Branding,
         Tax_Invoice_Pre_Printed_Form_Duplicate,
-        ThermalReceiptWithEmailAddress_ClearDesignFormUSLandscape,
-        ThermalReceiptWithEmailAddress_ClearDesignFormUSPortrait,
         ThermalReceiptWithEmailAddress_ClearDesignFormUniversal3inchCredit,
         ThermalReceiptWithEmailAddress_ClearDesignFormUniversal8inchDebit,
         ThermalReceiptWithEmailAddress_ClearDesignFormUniversalDebit,
+        ThermalReceiptWithEmailAddress_ClearDesignFormUSLandscape,
+        ThermalReceiptWithEmailAddress_ClearDesignFormUSPortrait,
         ThermalReceiptWithoutEmailAddress_ClearDesignFormUniversal3inchCredit,
         ThermalReceiptWithoutEmailAddress_ClearDesignFormUniversal8inchDebit,
         ThermalReceiptWithoutEmailAddress_ClearDesignFormUniversalDebit,
+        ThirdSizeFormTemplateA4,
+        ThirdSizeFormTemplateA4_MultiLine,
+        ThirdSizeFormTemplateLetter,
+        ThirdSizeFormTemplateLetter_MultiLine,
+        TouchDisplayFormTemplateLandscape_MultiLine,
+        TouchDisplayFormTemplatePortrait_MultiLine,
         UKPurchaseOrder,
         UKPurchaseOrderCopy,
+        UnitedStates,
+        WC_W,
         XomDetail01,
         XomDetail02,
     }
 
+    /// <summary>
+    /// Form category and sub-category of a form template type.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
+    public class FormTypeAttribute : Attribute
+    {
+        public FormTypeAttribute(FormCategories formCategory, FormSubCategories formSubCategory)
+        {
+            FormCategory = formCategory;
+            FormSubCategory = formSubCategory;
+        }
+
+        public FormCategories FormCategory { get; private set; }
+
+        public FormSubCategories FormSubCategory { get; private set; }
+    }
+
+    /// <summary>
+    /// Column groups of the form tables.
+    /// </summary>
     public static class FormColumnGroup
     {
+        public const string Invoice = "Invoice";
     }
 }

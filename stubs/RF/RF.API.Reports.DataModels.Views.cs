@@ -4,19 +4,29 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.RF.API.Reports.DataModels.Views
 {
-    public class TemplateType
+    /// <summary>
+    /// Kind of transaction a recurring template creates.
+    /// </summary>
+    public enum TemplateType
     {
+        PurchaseOrders,
+        PurchaseQuotes,
+        SalesOrders,
+        SalesQuotes,
     }
 
+    /// <summary>
+    /// The schedule of a recurring transaction.
+    /// </summary>
     public interface IScheduleList
     {
     }
 
-    public class ScheduleType
+    public enum ScheduleType
     {
     }
 
-    public class ScheduleFrequency
+    public enum ScheduleFrequency
     {
     }
 }

@@ -11,3 +11,4 @@ global using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.GstSalesTax;
 global using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
 global using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Locations;
 global using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.TransactionJournals;
+global using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;

@@ -6,5 +6,10 @@ namespace VALNEVIK.Huxley.Presentation.API.Reporting.Reports
 {
     public interface IRptCardHistory
     {
+        CardHistory History { get; set; }
+
+        int Id { get; set; }
+
+        CardSummary Summary { get; set; }
     }
 }

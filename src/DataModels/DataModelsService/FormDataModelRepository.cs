@@ -300,7 +300,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             return new FormReceiptsDataModel(new FormReceiptsDummyDataModel());
         }
 
-        public IEnumerable<FormStatementInvoiceDataModel> GetStatementsInvoiceDataModel(int[] ids, DateTime stmtDate, bool upToStmtDate, bool includeZeroBalance, bool addFinanceCharge, bool showPaymentDetails, bool useDefaultAgeingPeriods)
+        public IEnumerable<FormStatementInvoiceDataModel> GetStatementsInvoiceDataModel(int[] ids, DateTime stmtDate, bool upToStmtDate, bool includeZeroBalance, bool addFinanceCharge, bool showPaymentDetails, bool useDefaultAgeingPeriods = false)
         {
             ThrowIfNotInitialised();
             IPresentationSalesService service = Context.CreateService<IPresentationSalesService>();
@@ -325,7 +325,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             return new FormStatementInvoiceDataModel(Context, dummyDataModel);
         }
 
-        public IEnumerable<FormStatementActivityDataModel> GetStatementsActivityDataModel(int[] ids, DateTime fromDate, DateTime stmtDate, bool upToStmtDate, bool includeZeroBalance, bool addFinanceCharge, bool useDefaultAgeingPeriods)
+        public IEnumerable<FormStatementActivityDataModel> GetStatementsActivityDataModel(int[] ids, DateTime fromDate, DateTime stmtDate, bool upToStmtDate, bool includeZeroBalance, bool addFinanceCharge, bool useDefaultAgeingPeriods = false)
         {
             ThrowIfNotInitialised();
             IPresentationSalesService service = Context.CreateService<IPresentationSalesService>();

@@ -794,7 +794,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.TimeBilling.ActivityLog
             }
         }
 
-        public SubtotalBy SubtotalbyType { get; set; }
+        public SubtotalBy SubtotalbyType { get { return ActivityLogDetails.SubtotalbyType; } set { ActivityLogDetails.SubtotalbyType = value; } }
 
         public int? SubGroupId
         {

@@ -4,7 +4,6 @@ using VALNEVIK.Huxley.API.Extensions;
 using VALNEVIK.Huxley.API.Projections;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
-using VALNEVIK.Huxley.RF.Data.Models.Models.Payroll.PayVerification;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.ValueObjects;
 using VALNEVIK.Huxley.RF.Data.Models.Utilities;

@@ -7,7 +7,6 @@ using VALNEVIK.Huxley.API.Projections;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
-using VALNEVIK.Huxley.RF.Data.Models.Models.Payroll.PayVerification;
 using VALNEVIK.Huxley.RF.Data.Models.Utilities;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll.ARLive

@@ -18,13 +18,15 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Base
 			this.Region = regionType;
 		}
 
-		public ProductRestrictionsAttribute(bool multiCurrencyDependent)
+		public ProductRestrictionsAttribute(bool multiCurrencyDependent = MultiCurrencyDependent, bool isForeignCurrencyProduct = false, bool isIgnored = false)
 		{
-			this.IsMultiCurrencyDependent = multiCurrencyDependent;
+			this.IsMultiCurrencyDependent = multiCurrencyDependent || isForeignCurrencyProduct;
+			this.IsIgnored = isIgnored;
 		}
 
 		public ProductCode Product { get; private set; }
 		public ComplianceRegion Region { get; private set; }
 		public bool IsMultiCurrencyDependent { get; private set; }
+		public bool IsIgnored { get; private set; }
 	}
 }

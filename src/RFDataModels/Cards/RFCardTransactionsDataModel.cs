@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;

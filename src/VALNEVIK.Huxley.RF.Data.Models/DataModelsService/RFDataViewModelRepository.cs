@@ -3,8 +3,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using API.Core;
-    using API.Enums;
+    using Huxley.API.Core;
+    using Huxley.API.Enums;
     using DataModels.Account;
     using DataModels.Account.Exceptions;
     using DataModels.Banking;
@@ -18,7 +18,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
     using Huxley.Presentation.API.Reporting.Reports.Payroll;
     using Huxley.Presentation.API.Reporting.Reports.TransactionJournals;
     using UI.API.Base;
-    using Utilities;
+    using Huxley.Utilities;
     using IPresentationCardsReportsService = Huxley.Presentation.API.IPresentationCardsReportsService;
     using IPresentationAccountsReportsService = Huxley.Presentation.API.IPresentationAccountsReportsService;
     using IPresentationPayrollService = Huxley.Presentation.API.IPresentationPayrollService;

@@ -25,7 +25,6 @@ using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.Projects;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales;
 using VALNEVIK.Huxley.Utilities;

@@ -32,6 +32,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Common
         TwentyEighth,
         TwentyNinth,
         Thirtieth,
-        EOM
+        EOM,
+        None
     }
 }

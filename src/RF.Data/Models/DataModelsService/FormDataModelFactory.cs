@@ -147,7 +147,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public static FormStatementInvoiceDataModel GetStatementsInvoiceDummayDataModel()
         {
-            return _formDataModelFactory.GetStatementsInvoiceDummayDataModel();
+            return _formDataModelFactory.GetStatementsInvoiceDummyDataModel();
         }
 
 

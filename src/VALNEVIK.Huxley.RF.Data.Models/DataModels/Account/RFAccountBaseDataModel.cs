@@ -75,6 +75,17 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account
 			}
 		}
 
+		/// <summary>
+		/// The account number taken from the identifier, as a number.
+		/// </summary>
+		public virtual int AccountNumber
+		{
+			get
+			{
+				return AccountUtility.GetIntAccountNumberFromIdentifier(Identifier);
+			}
+		}
+
 		public virtual string FormattedAccountNumber
 		{
 			get

@@ -1,4 +1,5 @@
 using System;
+using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;

@@ -6,8 +6,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.GenericJournal;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.GenericTransaction;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll

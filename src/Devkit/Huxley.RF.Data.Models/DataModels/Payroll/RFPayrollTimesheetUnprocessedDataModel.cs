@@ -3,6 +3,7 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.TimeBilling;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
+using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll
 {

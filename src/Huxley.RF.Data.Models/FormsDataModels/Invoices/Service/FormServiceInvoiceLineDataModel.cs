@@ -2,7 +2,6 @@
 
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;
-using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Base;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Invoices.Base;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Invoices.Item;
 using System.Windows;

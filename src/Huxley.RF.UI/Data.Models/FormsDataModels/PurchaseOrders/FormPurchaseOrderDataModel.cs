@@ -4,7 +4,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Card;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Base;
-using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Sales.Invoices;
 using System;
 using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.API.ValueObjects;

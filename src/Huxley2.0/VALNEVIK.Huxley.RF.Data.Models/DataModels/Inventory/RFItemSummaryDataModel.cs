@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 
-using VALNEVIK.Huxley.RF.Data.Models.SortingOrder;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.RF.Resources.Languages;

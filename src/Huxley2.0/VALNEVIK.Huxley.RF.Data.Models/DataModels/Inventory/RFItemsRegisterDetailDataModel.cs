@@ -6,7 +6,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
-using VALNEVIK.Huxley.RF.Data.Models.SortingOrder;
 using VALNEVIK.Huxley.RF.Resources.Languages;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory

@@ -4,7 +4,6 @@ using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
-using VALNEVIK.Huxley.RF.Data.Models.SortingOrder;
 using VALNEVIK.Huxley.RF.Resources.Languages;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory

@@ -1,7 +1,6 @@
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
-using VALNEVIK.Huxley.RF.Data.Models.SortingOrder;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory
 {

@@ -6,7 +6,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.RetailLine.QuoteOrders;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Base;
-using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Shared;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
 using VALNEVIK.Huxley.Services.Presentation.Services.Lookups;

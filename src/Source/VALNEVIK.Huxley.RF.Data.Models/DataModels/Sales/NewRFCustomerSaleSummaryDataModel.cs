@@ -7,6 +7,7 @@ using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
 using System;
 using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.Report.API.Entities;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
 {

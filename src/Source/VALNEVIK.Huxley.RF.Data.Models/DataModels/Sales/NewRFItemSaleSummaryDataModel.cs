@@ -3,6 +3,7 @@ using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
 using VALNEVIK.Huxley.Report.API.Entities;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;

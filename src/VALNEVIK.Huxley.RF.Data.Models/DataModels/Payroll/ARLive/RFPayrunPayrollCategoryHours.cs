@@ -1,4 +1,5 @@
 using System.Windows;
+using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll.ARLive

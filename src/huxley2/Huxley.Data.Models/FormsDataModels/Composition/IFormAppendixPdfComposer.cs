@@ -15,7 +15,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Composition
             FormTemplateType appendixTemplateType,
             IFormAppendixDataService dataService,
             IFormService formService,
-            IDocumentConverter documentConverter,
+            VALNEVIK.Huxley.VersionIndependent.Utilities.Forms.IDocumentConverter documentConverter,
             Guid invoiceUid);
     }
 }

@@ -8,6 +8,7 @@ using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
 using VALNEVIK.Huxley.Report.API.Entities;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using System.Text.RegularExpressions;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 

@@ -1,5 +1,6 @@
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Core;
+using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums.Payroll;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using System;

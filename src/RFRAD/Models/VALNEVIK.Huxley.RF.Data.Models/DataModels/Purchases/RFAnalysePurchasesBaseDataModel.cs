@@ -35,7 +35,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
             get { return AnalysePurchases.Card; }
         }
 
-        public API.Core.IAmount TotalPurchasesAmount
+        public VALNEVIK.Huxley.API.Core.IAmount TotalPurchasesAmount
         {
             get { return AnalysePurchases.TotalPurchasesValue; }
         }

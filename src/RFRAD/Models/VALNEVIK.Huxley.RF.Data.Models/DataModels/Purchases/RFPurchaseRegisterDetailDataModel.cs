@@ -214,42 +214,42 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
             get { return PurchaseDetail.Supplier.ForeignCurrencyId; }
         }
 
-        public API.Core.IAmount PurchaseAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount PurchaseAmountValue
         {
             get { return PurchaseDetail.PurchaseAmountValue; }
         }
 
-        public API.Core.IAmount TaxAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount TaxAmountValue
         {
             get { return PurchaseDetail.TaxAmountValue;}
         }
 
-        public API.Core.IAmount TotalAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount TotalAmountValue
         {
             get { return PurchaseDetail.TotalAmountValue; }
         }
 
-        public API.Core.IAmount AppliedAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount AppliedAmountValue
         {
             get { return PurchaseDetail.AppliedAmountValue; }
         }
 
-        public API.Core.IAmount BalanceDueValue
+        public VALNEVIK.Huxley.API.Core.IAmount BalanceDueValue
         {
             get { return PurchaseDetail.BalanceDueValue; }
         }
 
-        public API.Core.IAmount FreightValue
+        public VALNEVIK.Huxley.API.Core.IAmount FreightValue
         {
             get { return PurchaseDetail.FreightValue; }
         }
 
-        public API.Core.IAmount DebitAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount DebitAmountValue
         {
             get { return PurchaseDetail.DebitAmountValue; }
         }
 
-        public API.Core.IAmount FreightTaxAmountValue
+        public VALNEVIK.Huxley.API.Core.IAmount FreightTaxAmountValue
         {
             get { return PurchaseDetail.FreightTaxAmountValue; }
         }

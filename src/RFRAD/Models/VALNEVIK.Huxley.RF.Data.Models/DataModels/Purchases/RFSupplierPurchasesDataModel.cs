@@ -1,6 +1,5 @@
 using System;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels.Misc;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;

@@ -83,8 +83,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
             get { return PurchaseLine.LocationId; }
         }
 
-        [ProductRestrictions(API.Configuration.ProductCode.GlobalStockAndJobs), ProductRestrictions(API.Configuration.ProductCode.StockManagement),
-            ProductRestrictions(API.Configuration.ProductCode.StockManagementStandalone)]
+        [ProductRestrictions(VALNEVIK.Huxley.API.Configuration.ProductCode.GlobalStockAndJobs), ProductRestrictions(VALNEVIK.Huxley.API.Configuration.ProductCode.StockManagement),
+            ProductRestrictions(VALNEVIK.Huxley.API.Configuration.ProductCode.StockManagementStandalone)]
         public RFLocationDataModel Location
         {
             get

@@ -56,9 +56,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
             get
             {
                 if (PurchaseOrderLine.ForeignCurrencyId == null)
-                    return PurchaseOrderLine.ExPrice?.ToString(this.LocalCurrencyFormat2);
+                    return PurchaseOrderLine.ExPrice?.ToString(LocalCurrencyFormat2);
                 else
-                    return PurchaseOrderLine.ExPriceForeign?.ToString(this.ForeignCurrencyFormat2);
+                    return PurchaseOrderLine.ExPriceForeign?.ToString(ForeignCurrencyFormat2);
             }
         }
 
@@ -75,9 +75,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
             get
             {
                 if (PurchaseOrderLine.ForeignCurrencyId == null)
-                    return PurchaseOrderLine.ExPrice?.ToString(this.LocalCurrencyFormat6);
+                    return PurchaseOrderLine.ExPrice?.ToString(LocalCurrencyFormat6);
                 else
-                    return PurchaseOrderLine.ExPriceForeign?.ToString(this.ForeignCurrencyFormat6);
+                    return PurchaseOrderLine.ExPriceForeign?.ToString(ForeignCurrencyFormat6);
             }
         }
 
@@ -120,9 +120,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
             get
             {
                 if (PurchaseOrderLine.IncPriceForeign == null || PurchaseOrderLine.IncPriceForeign == 0M)
-                    return PurchaseOrderLine.IncPrice?.ToString(this.LocalCurrencyFormat2);
+                    return PurchaseOrderLine.IncPrice?.ToString(LocalCurrencyFormat2);
                 else
-                    return PurchaseOrderLine.IncPriceForeign?.ToString(this.ForeignCurrencyFormat2);
+                    return PurchaseOrderLine.IncPriceForeign?.ToString(ForeignCurrencyFormat2);
             }
         }
 
@@ -139,9 +139,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
             get
             {
                 if (PurchaseOrderLine.IncPriceForeign == null || PurchaseOrderLine.IncPriceForeign == 0M)
-                    return PurchaseOrderLine.IncPrice?.ToString(this.LocalCurrencyFormat6);
+                    return PurchaseOrderLine.IncPrice?.ToString(LocalCurrencyFormat6);
                 else
-                    return PurchaseOrderLine.IncPriceForeign?.ToString(this.ForeignCurrencyFormat6);
+                    return PurchaseOrderLine.IncPriceForeign?.ToString(ForeignCurrencyFormat6);
             }
         }
 

@@ -5,15 +5,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders
     using Presentation.API.Reporting.Forms.PurchaseOrders;
     using Huxley.RF.Resources.Localisation.BuildInFormTemplates;
 
-    public class FormPurchaseOrderBaseDataModel : FormBaseModel
+    public partial class FormPurchaseOrderBaseDataModel : FormBaseModel
     {
-        private IFrmPurchaseOrderHeader POsummary { get; set; }
-
-        /// <summary>
-        /// Email
-        /// </summary>
-        public string Email { get { return POsummary.CompanyEmail; } }
-
         /// <summary>
         /// Supplier ID
         /// </summary>

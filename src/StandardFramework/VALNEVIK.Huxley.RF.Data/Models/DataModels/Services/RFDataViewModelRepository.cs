@@ -16,7 +16,6 @@ using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
 using VALNEVIK.Huxley.RF.API.Core.Exceptions;
 using VALNEVIK.Huxley.RF.API.Core.Models;
-using VALNEVIK.Huxley.RF.Data.Models.DataModels;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Banking;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax;
 using VALNEVIK.Huxley.RF.Resources.Languages;

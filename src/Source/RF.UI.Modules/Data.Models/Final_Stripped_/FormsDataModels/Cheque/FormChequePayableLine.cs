@@ -5,7 +5,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Cheque.LaserCheque;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
-using VALNEVIK.Huxley.RF.Data.Models.Implementation.FormTemplates.Base;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
 using VALNEVIK.Huxley.Utilities;
 

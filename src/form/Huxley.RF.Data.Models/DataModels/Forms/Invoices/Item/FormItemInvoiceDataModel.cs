@@ -967,7 +967,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Item
                         _itemInvLineList.Add(new FormItemInvoiceLineDataModel(invLines.ElementAt(i)));
                         while(((i + 1 < invLines.Count())) && (invLines.ElementAt(i).MyItemNo == invLines.ElementAt(i + 1).MyItemNo))
                         {
-                            _itemInvLineList.Add(new FormItemInvoiceLineDataModel(invLines.ElementAt(++i), isTracking: true));
+                            _itemInvLineList.Add(new FormItemInvoiceLineDataModel(invLines.ElementAt(++i), repeated: true));
                         }
                     }
                 }

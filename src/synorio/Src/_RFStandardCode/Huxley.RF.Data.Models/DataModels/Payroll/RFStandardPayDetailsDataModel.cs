@@ -1,3 +1,4 @@
+using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Enums.Payroll;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;

@@ -18,6 +18,7 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.TimeBilling;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.Report.API.Entities;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using VALNEVIK.Huxley.Report.API.FilterProperties;
 using VALNEVIK.Huxley.Report.API.FilterProperties.Accounts;
 using VALNEVIK.Huxley.Report.API.FilterProperties.Categories;
@@ -498,7 +499,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// Method Used to Refresh Cache Data
         /// </summary>
         /// <param name="setType">An Set Type Control Values</param>
-        public static void RefreshCache(SetType setType)
+        public static void RefreshCache(Enums.SetType setType)
         {
             _rfDataViewModelRepository.RefreshCache(setType);
         }

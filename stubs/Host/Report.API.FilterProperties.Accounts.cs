@@ -2,9 +2,9 @@
 using System;
 using System.Collections.Generic;
 
-namespace VALNEVIK.Huxley.API.Entities.CommonEntityComponents
+namespace VALNEVIK.Huxley.Report.API.FilterProperties.Accounts
 {
-    public interface ITaxCodeLookup
+    public class RfAccountTransactionsAccrualFilterProperties
     {
     }
 }
