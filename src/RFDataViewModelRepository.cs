@@ -13,7 +13,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
     using System.Collections.Generic;
     using System.Linq;
     using VALNEVIK.Huxley.Api.Enum;
-    using VALNEVIK.Huxley.API.BusinessClasses;
     using VALNEVIK.Huxley.API.Entities;
     using VALNEVIK.Huxley.API.Enums;
     using VALNEVIK.Huxley.IAPI;
@@ -21,7 +20,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
     using VALNEVIK.Huxley.Presentation.API.Enum;
     using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
     using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
-    using VALNEVIK.Huxley.PresentationDomain.Domain.Reports.Presentation;
     using VALNEVIK.Huxley.RF.API.Core.Models;
     using VALNEVIK.Huxley.RF.API.Core.ViewModels;
     using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;

@@ -10,11 +10,8 @@ using VALNEVIK.Huxley.Report.API.Services;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.StockInventory;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.Report.API;
-using VALNEVIK.Huxley.Repository.API.ExoticTaxes;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.ExoticTaxes;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Banking;
 
 

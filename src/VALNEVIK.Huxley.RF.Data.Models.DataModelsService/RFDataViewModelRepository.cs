@@ -1,4 +1,3 @@
-using VALNEVIK.Huxley.API.Constants;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API;

@@ -1,6 +1,5 @@
 using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.API.Entities;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Base;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Location;

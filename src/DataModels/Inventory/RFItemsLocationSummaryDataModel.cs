@@ -1,7 +1,6 @@
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.API.Entities;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Base;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;

@@ -14,14 +14,10 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll;
-using VALNEVIK.Huxley.RF.Resources.Views.Reports.ReportTables;
-using VALNEVIK.Huxley.RF.RFResources;
 using VALNEVIK.Huxley.Services.Presentation.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.UI.API.Enums;
 using VALNEVIK.Huxley.Utilities;
-using VALNEVIK.Huxley.VersionIndependent.Utilities.Caching.Cache;
-using FileInfo = VALNEVIK.Huxley.VersionIndependent.Utilities.FileSystem.FileInfo;
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 {
     public sealed partial class RFDataViewModelRepository

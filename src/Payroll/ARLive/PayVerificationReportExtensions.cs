@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.API.DTO;
-using VALNEVIK.Huxley.API.Entities.Payroll;
 using VALNEVIK.Huxley.API.Extensions;
 using VALNEVIK.Huxley.API.Projections;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;

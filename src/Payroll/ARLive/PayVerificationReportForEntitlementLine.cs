@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using VALNEVIK.Huxley.API.DTO;
-using VALNEVIK.Huxley.API.Entities.Payroll;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Extensions;
 using VALNEVIK.Huxley.API.Projections;

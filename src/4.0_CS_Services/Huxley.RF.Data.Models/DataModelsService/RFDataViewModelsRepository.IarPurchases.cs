@@ -4,7 +4,6 @@ using System.Linq;
 
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
 using VALNEVIK.Huxley.Presentation.API;
-using VALNEVIK.Huxley.Presentation.API.Reporting.ContractorPayments;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases;
 using VALNEVIK.Huxley.Utilities;

@@ -1,4 +1,3 @@
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Activity;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 

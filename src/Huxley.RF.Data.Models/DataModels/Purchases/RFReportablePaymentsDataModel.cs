@@ -1,5 +1,4 @@
 using System;
-using VALNEVIK.Huxley.Presentation.API.Reporting.ContractorPayments;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.PresentationDomain.Reporting.Entities.Cards;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VALNEVIK.Huxley.API.Core;
-using VALNEVIK.Huxley.API.CustomFields;
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;

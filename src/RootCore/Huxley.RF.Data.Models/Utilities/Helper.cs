@@ -2,24 +2,12 @@ using System;
 using VALNEVIK.Huxley.RF.Resources.Languages;
 using System.Windows;
 using VALNEVIK.Huxley.API.Entities;
-using VALNEVIK.Huxley.MasterDataAccess.API;
-using VALNEVIK.Huxley.RF.API.Core.UIResources;
-using VALNEVIK.Huxley.RF.UICore.API;
 using VALNEVIK.Huxley.RF.API;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
-using VALNEVIK.Huxley.Services.API.Contracts.CombinedService.MasterDataAccess;
-using VALNEVIK.Huxley.Services.Presentation.API.RIAServices;
 using VALNEVIK.Huxley.UI.API;
-using VALNEVIK.Huxley.UI.API.Services;
-using VALNEVIK.Huxley.Utilities.Huxley.IAPI.Huxley.Common;
 using System.Globalization;
-using VALNEVIK.Huxley.RF.API.Core.Models.UserClaims;
-using Huxley.MasterDataAccess.MDAClasses;
-using Huxley.PresentationDomain;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
-using VALNEVIK.Huxley.Utilities.VersionIndependent.Utilities;
-using MDAAPI = Huxley.MasterDataAccess.API;
 using VALNEVIK.Huxley.API.Core;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.Utilities

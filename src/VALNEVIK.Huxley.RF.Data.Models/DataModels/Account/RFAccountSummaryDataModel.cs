@@ -9,7 +9,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Windows;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Configuration;
-using VALNEVIK.Huxley.Resources;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
 

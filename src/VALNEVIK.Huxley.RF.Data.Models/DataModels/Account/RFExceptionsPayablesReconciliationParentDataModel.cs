@@ -1,6 +1,5 @@
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
 using System.Windows;
-using VALNEVIK.Huxley.Resources;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account

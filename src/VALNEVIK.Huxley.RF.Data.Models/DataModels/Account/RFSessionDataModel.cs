@@ -1,7 +1,6 @@
 using System;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
-using VALNEVIK.Huxley.Resources;
 using VALNEVIK.Huxley.RF.Resources.Languages;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.TransactionJournals;

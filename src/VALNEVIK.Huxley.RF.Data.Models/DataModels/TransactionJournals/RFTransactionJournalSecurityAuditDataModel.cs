@@ -1,7 +1,6 @@
 using System;
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.TransactionJournals;
-using VALNEVIK.Huxley.RF.API.ReportTemplates.DataModels;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using VALNEVIK.Huxley.Utilities;

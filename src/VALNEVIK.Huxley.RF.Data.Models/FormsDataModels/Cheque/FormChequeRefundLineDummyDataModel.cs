@@ -1,5 +1,4 @@
 using System;
-using VALNEVIK.Huxley.Presentation.API.PresentationEntities.Export;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Cheque.LaserCheque;
 using VALNEVIK.Huxley.Utilities;
 

@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.API.Entities;
-using VALNEVIK.Huxley.Presentation.API.PresentationEntities.Export;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Cheque.LaserCheque;
 using VALNEVIK.Huxley.Utilities;
 

@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
-using VALNEVIK.Huxley.RF.API.Configuration;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Location;

@@ -3,7 +3,6 @@ using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
-using VALNEVIK.Huxley.RF.API.Configuration;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Resources.Languages;
 

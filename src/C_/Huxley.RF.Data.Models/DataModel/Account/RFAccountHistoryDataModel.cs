@@ -1,6 +1,5 @@
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
-using VALNEVIK.Huxley.RF.API.Data.Enums;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account

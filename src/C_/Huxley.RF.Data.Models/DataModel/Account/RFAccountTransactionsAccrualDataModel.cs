@@ -5,7 +5,6 @@ using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
-using VALNEVIK.Huxley.Report.API.Entities.Accounts;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;

@@ -3,7 +3,6 @@ using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.SBE;
 using VALNEVIK.Huxley.PresentationDomain.Reporting.Entities.Accounts;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;

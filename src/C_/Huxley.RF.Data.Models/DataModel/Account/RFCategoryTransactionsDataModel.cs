@@ -1,12 +1,10 @@
 using System;
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.API.Core;
-using VALNEVIK.Huxley.API.Platform.Security;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using VALNEVIK.Huxley.RF.Resources.Languages;
-using VALNEVIK.Huxley.Utilities.Data;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account
 {

@@ -1,7 +1,6 @@
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
-using VALNEVIK.Huxley.RF.Resources.Localisation.Report;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll

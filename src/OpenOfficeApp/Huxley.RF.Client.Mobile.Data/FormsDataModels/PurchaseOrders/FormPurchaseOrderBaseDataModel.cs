@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
-using VALNEVIK.Huxley.Presentation.API.Reporting.RetailLine.QuoteOrders;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Base;
 using VALNEVIK.Huxley.RF.Resources.Utilities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
-using VALNEVIK.Huxley.Services.Presentation.Services.Lookups;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders
 {

@@ -1,13 +1,10 @@
-using Huxley.Reports.Service.Client;
 using VALNEVIK.Huxley.API;
 using VALNEVIK.Huxley.API.DTO;
 using VALNEVIK.Huxley.API.Projections;
 using VALNEVIK.Huxley.Presentation.API;
-using VALNEVIK.Huxley.Presentation.API.Core.Entities;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
-using VALNEVIK.Huxley.Presentation.API.Services;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account.ProfitAndLoss;
@@ -16,19 +13,11 @@ using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll.ARLive;
 using VALNEVIK.Huxley.Report.API.Services;
-using VALNEVIK.Huxley.Reports.Common.Enums;
 using VALNEVIK.Huxley.Services.Presentation.Helper;
 using VALNEVIK.Huxley.UI.API.Base;
 using VALNEVIK.Huxley.Utilities;
-using VALNEVIK.Huxley.API.Entities.GeneralLedger;
-using VALNEVIK.Huxley.API.Entities.GeneralLedger.Sales;
-using VALNEVIK.Huxley.API.DTO.GeneralLedger.Sales;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Sales;
-using VALNEVIK.Huxley.API.Entities.Purchases;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Purchases;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.RF.API;
-using VALNEVIK.Huxley.API.Metadata;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Job;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
 using VALNEVIK.Huxley.API.Extensions;
@@ -43,14 +32,8 @@ using VALNEVIK.Huxley.Report.API.FilterProperties;
 using ExceptionCodes = VALNEVIK.Huxley.API.ExceptionCodes;
 using VALNEVIK.Huxley.Report.API.Entities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
-using VALNEVIK.Huxley.API.DTO.PayrollAU;
-using VALNEVIK.Huxley.API.DTO.Gl;
-using VALNEVIK.Huxley.Presentation.API.Service.Requests.Payroll.Pays;
-using VALNEVIK.Huxley.Presentation.API.Service.Requests.Payroll.Pays.PaySummary;
 using RFCustomerSaleDetailDataModel = VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales.RFCustomerSaleDetailDataModel;
 using VALNEVIK.Huxley.API.Enums.Payroll;
-using VALNEVIK.Huxley.Presentation.API.PresentationEntities.PayrollAU.Enums;
-using VALNEVIK.Huxley.Presentation.API.PresentationEntities.PayrollAU;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 {

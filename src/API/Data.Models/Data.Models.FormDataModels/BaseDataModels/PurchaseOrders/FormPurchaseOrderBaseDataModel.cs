@@ -1,13 +1,8 @@
-using VALNEVIK.Huxley.Presentation.API.Reporting.AccountRight;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.ExtensionData;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;
-using VALNEVIK.Huxley.RF.API.FormTemplates.TemplateFields.Tables;
-using VALNEVIK.Huxley.RF.API.Tools;
 using VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Base;
-using VALNEVIK.Huxley.Services.Information.API.Information;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders
 {

@@ -1,5 +1,4 @@
 using VALNEVIK.Huxley.API.Core;
-using VALNEVIK.Huxley.API.Core.Printing.PurchasesReportDefinition.ItemInstance;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
 using VALNEVIK.Huxley.RF.API.Core.General;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;

@@ -1,13 +1,10 @@
-using VALNEVIK.Huxley.API.Core.Printing.PurchasesReportDefinition.ReportInstance;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security.Policy;
 using System.Windows;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Common;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Printing.ReportDefinition.ViewReport;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Purchases;
-using VALNEVIK.Huxley.RF.API.Core.Framework;
 using VALNEVIK.Huxley.RF.API.Core.Models;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Account;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards;

@@ -2,7 +2,6 @@ using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using System.Windows;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders.Item;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
 {

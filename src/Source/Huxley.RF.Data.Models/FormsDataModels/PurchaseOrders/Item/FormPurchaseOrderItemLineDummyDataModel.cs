@@ -1,6 +1,4 @@
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Sales.Item;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders.Item;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders.Item
 {

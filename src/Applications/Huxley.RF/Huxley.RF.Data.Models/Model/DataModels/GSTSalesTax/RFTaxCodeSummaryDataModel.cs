@@ -1,6 +1,5 @@
 using System;
 using VALNEVIK.Huxley.API.Entities;
-using VALNEVIK.Huxley.API.Entities.CommonEntityComponents;
 using VALNEVIK.Huxley.RF.API.Core.ViewModels;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 

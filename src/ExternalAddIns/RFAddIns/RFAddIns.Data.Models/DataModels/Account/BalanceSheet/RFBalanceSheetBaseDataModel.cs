@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
-using VALNEVIK.Huxley.RF.API.Models.DataModels.Account;
 using VALNEVIK.Huxley.Utilities.ARLive.Account;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account.BalanceSheet

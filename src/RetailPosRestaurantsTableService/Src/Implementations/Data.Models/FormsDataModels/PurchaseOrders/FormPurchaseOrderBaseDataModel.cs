@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using VALNEVIK.Huxley.API.Configuration;
-using VALNEVIK.Huxley.Presentation.API.Reporting;using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseInvoices;
+using VALNEVIK.Huxley.Presentation.API.Reporting;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.PurchaseOrders;
 using VALNEVIK.Huxley.RF.API.FormTemplates;
 using VALNEVIK.Huxley.RF.API.FormTemplates.DataModels;

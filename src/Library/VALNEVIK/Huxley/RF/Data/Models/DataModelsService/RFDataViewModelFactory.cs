@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using VALNEVIK.Huxley.API.Core;
-using VALNEVIK.Huxley.API.Core.Interfaces.Localisation;
 using VALNEVIK.Huxley.API.DTO;
 using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.API.Entities.PayrollAU;
