@@ -5,6 +5,10 @@ using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using VALNEVIK.Huxley.UI.API.Base;
+using Xunit;
+
+// The factories are static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 {

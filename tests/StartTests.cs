@@ -7,7 +7,6 @@ using Xunit;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 {
-    [Collection("Factories")]
     public class StartTests
     {
         [Fact]
