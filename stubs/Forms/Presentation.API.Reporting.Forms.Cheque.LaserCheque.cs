@@ -122,4 +122,12 @@ namespace VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Cheque.LaserCheque
         decimal? WagesAmount { get; }
         decimal? YTDAmount { get; }
     }
+
+    /// <summary>
+    /// Kind of a pay cheque line, as its int Type holds it.
+    /// </summary>
+    public enum PayrollLineType
+    {
+        STP,
+    }
 }

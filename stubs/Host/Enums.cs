@@ -8,4 +8,9 @@ namespace VALNEVIK.Huxley.Enums
     public enum SetType
     {
     }
+
+    // Reached as "Enums.CompanyDefaultFormType" from FormDataModelRepository.cs; used in API.Services.ICompanyDefaultFormContainerService.
+    public enum CompanyDefaultFormType
+    {
+    }
 }

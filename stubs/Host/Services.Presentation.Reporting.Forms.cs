@@ -1,10 +1,4 @@
 // Stand-in for the Huxley host application: declarations with only the members that src/ calls.
-// Requested by helper "forms". Owner (Host) may move this into its own files.
-//
-// Note for Host: the forms rows need ILookupKey.Id as "int Id { get; }" and IUidable.Uid as "Guid? Uid { get; }", GET-ONLY:
-// the src dummy rows implementing them (FormChequeBaseDummyDataModel, FormInvoiceBaseDummyDM with its explicit
-// "Guid? IUidable.Uid { get {...} }", FormInvoiceBaseHeaderDataModel, FormPaySlipSummaryDataModel, ...) have only getters,
-// so a setter in the interface gives CS0535/CS0551 on about 30 src classes.
 using System;
 using System.Collections.Generic;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Invoices.Base;
