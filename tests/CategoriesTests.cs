@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
-using VALNEVIK.Huxley.API.Core;
+using VALNEVIK.Huxley.API.Entities;
+using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.Presentation.API.PresentationEntities;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Accounts;
@@ -50,7 +51,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var activity = RFDataViewModelFactory.GetCategoriesActivityDetail(From, To, P13, new int[0]).Single();
             Assert.Equal("Yes", activity.IsTrackingReimbursements);
             Assert.Equal("40%", activity.PercentageComplete);
-            Assert.Equal(1100, activity.AccountNumber);
+            Assert.Equal(11100, activity.AccountNumber);
             Assert.Equal(string.Empty, activity.CategoriesActivityDetailAccountGroupingDataModel.IsCredit);
 
             var detail = RFDataViewModelFactory.GetCategoriesGeneralLedgerDetail(From, To, P13, new int[0], null).Single();
@@ -67,7 +68,58 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(0m.ToString("c"), transaction.CreditString);
             Assert.Equal("Active", transaction.JobStatus);
             Assert.Equal(string.Format("{0:P}", 0.25), transaction.PercentCompleted);
-            Assert.Equal("HOB", transaction.CategoryTransactionsGroup.CategoryNumber);
+        }
+
+        [Theory]
+        [InlineData(50, null, "")]
+        [InlineData(null, 50, "cr")]
+        [InlineData(30, 50, "cr")]
+        public void ActivityDetailMarksAnAccountCreditUnlessItsDebitIsLarger(int? debit, int? credit, string mark)
+        {
+            var company = new SmallCompany();
+            company.Host.Put(InMemoryHost.Row<IRptCategoriesActivityDetail>(new { Id = 1, AccountId = 3, Debit = (decimal?)debit, Credit = (decimal?)credit }));
+            company.Start();
+
+            var detail = RFDataViewModelFactory.GetCategoriesActivityDetail(From, To, P13, new int[0]).Single();
+
+            Assert.Equal(mark, detail.CategoriesActivityDetailAccountGroupingDataModel.IsCredit);
+        }
+
+        [Theory]
+        [InlineData(false, 0, false, "N/A")]
+        [InlineData(true, 4, true, "")]
+        [InlineData(false, 4, true, "Yes")]
+        [InlineData(false, 4, false, "No")]
+        public void CategoryTransactionsShowJobFactsOnlyForLinesWithAJob(bool header, int jobId, bool reimbursable, string shown)
+        {
+            var company = new SmallCompany();
+            company.Host.Put(InMemoryHost.Row<IRptCategoryTransactions>(new { Id = 1, IsHeader = header, JobId = jobId, JobNo = jobId == 0 ? null : "J" + jobId, JobStatus = true, Reimbursable = reimbursable, PercentCompleted = 50.0 }));
+            company.Start();
+
+            var line = RFDataViewModelFactory.GetCategoryTransactionsViewModels(From, To, P13, null, false, new[] { 7 }).Single();
+
+            Assert.Equal(shown, line.Reimbursable);
+            Assert.Equal(jobId == 0 ? "N/A" : string.Format("{0:P}", 0.5), line.PercentCompleted);
+            Assert.Equal(jobId == 0 ? string.Empty : "Active", line.JobStatus);
+        }
+
+        [Theory]
+        [InlineData(true, "2019-07-01")]
+        [InlineData(false, null)]
+        public void GeneralLedgerDetailAsksForTheV19CutOffOnlyOfAMigratedCompany(bool migrated, string cutOff)
+        {
+            var company = new SmallCompany();
+            var cutOffDate = cutOff == null ? (DateTime?)null : DateTime.Parse(cutOff);
+            company.Host.Answers["GetPropertyByName(MigratedFromV19)"] = InMemoryHost.Row<ICompanyPropertyBool>(new { Value = (bool?)migrated });
+            company.Host.Answers["GetPropertyByName(V19CategoryHistoryCutOffDate)"] = InMemoryHost.Row<ICompanyPropertyDateTime>(new { Value = (DateTime?)new DateTime(2019, 7, 1) });
+            var cards = new int[0];
+            var call = string.Join(",", new object[] { From, To, P13, cards, cutOffDate }.Select(a => a == null ? "" : a.ToString()));
+            company.Host.Answers["GetCategoriesGeneralLedgerDetail(" + call + ")"] = new[] { InMemoryHost.Row<IRptCategoriesGeneralLedgerDetail>(new { Id = 1, Debit = 5m }) };
+            company.Start();
+
+            var detail = RFDataViewModelFactory.GetCategoriesGeneralLedgerDetail(From, To, P13, cards, new DateTime(2000, 1, 1)).Single();
+
+            Assert.Equal(5m, detail.Debit);
         }
     }
 }

@@ -1,49 +1,111 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
+using VALNEVIK.Huxley.API.Core;
+using VALNEVIK.Huxley.Host.InMemory;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
+using VALNEVIK.Huxley.Report.API.Entities;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using Xunit;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 {
+    /// <summary>Job 9, sales (the customer sales summary runs in StartTests).</summary>
     public class SalesTests
     {
-        static readonly string[] Names = File.ReadAllLines("/tmp/t4/names.txt");
+        private static readonly DateTime From = new DateTime(2026, 7, 1), To = new DateTime(2027, 6, 30);
 
-        [Fact]
-        public void Probe()
+        private static IAmount Amount(decimal value, decimal local, int? currencyId)
         {
-            var log = new List<string>();
-            foreach (var m in typeof(RFDataViewModelFactory).GetMethods().Where(m => Names.Contains(m.Name)))
-            {
-                new SmallCompany().Start();
-                var args = m.GetParameters().Select(p => Arg(p.ParameterType, p.Name)).ToArray();
-                try
-                {
-                    var r = m.Invoke(null, args);
-                    int n = -1;
-                    if (r is IEnumerable) n = ((IEnumerable)r).Cast<object>().Count();
-                    log.Add("OK " + m.Name + " " + (r == null ? "null" : r.GetType().Name) + " " + n);
-                }
-                catch (Exception e)
-                {
-                    var x = e.InnerException ?? e;
-                    log.Add("FAIL " + m.Name + " " + x.GetType().Name + ": " + x.Message + "\n" + string.Join("\n", (x.StackTrace ?? "").Split('\n').Take(4)));
-                }
-            }
-            File.WriteAllLines("/tmp/t4/probe.txt", log);
+            return InMemoryHost.Row<IAmount>(new { Value = value, ValueInLocalCurrency = local, ForeignCurrencyId = currencyId });
         }
 
-        static object Arg(Type t, string name)
+        [Fact]
+        public void SalesReportsWrapTheHostRows()
         {
-            if (t == typeof(DateTime)) return name.ToLower().Contains("to") ? new DateTime(2027, 6, 30) : new DateTime(2026, 7, 1);
-            if (t == typeof(string)) return null;
-            if (t.IsValueType) return Activator.CreateInstance(t);
-            if (t == typeof(IEnumerable<int>)) return new int[0];
-            if (t.IsClass && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null) return Activator.CreateInstance(t);
-            return null;
+            var company = new SmallCompany();
+            company.Host.Put(
+                InMemoryHost.Row<IRptCustomerSaleDetail>(new { Id = 7, SaleAmount = SmallCompany.Amount(200m), LineAmount = SmallCompany.Amount(200m), LineTaxAmount = SmallCompany.Amount(20m), Job = InMemoryHost.Row<IRptJob>(new { Identifier = "J100" }) }),
+                InMemoryHost.Row<IRptCompositeRecords<IRptSalesRegisterDetail>>(new { Records = new[] { InMemoryHost.Row<IRptSalesRegisterDetail>(new { Id = 1, Type = SaleReportType.TimeBilling, SaleAmountValue = SmallCompany.Amount(300m) }) } }),
+                InMemoryHost.Row<IRptReceivablesAgeingSummary>(new { Id = 3, CardName = "Harbour Cafe", AccountBalance = SmallCompany.Amount(80m), TotalAmountDue = SmallCompany.Amount(80m), Period1 = SmallCompany.Amount(80m) }),
+                InMemoryHost.Row<IRptCustomerAnalyseSalesFYComparison>(new { Id = 3, TotalSalesValue = SmallCompany.Amount(1000m), SelectedYearTotalSalesValue = SmallCompany.Amount(800m) }));
+            company.Start();
+
+            var line = RFDataViewModelFactory.GetCustomerSaleDetailViewModels(From, To, SaleReportStatus.Open, new int[0], new int[0]).Single();
+            var register = RFDataViewModelFactory.GetSalesRegisterDetailViewModels(From, To).Single();
+            var ageing = RFDataViewModelFactory.GetReceivablesAgeingSummaryDataModels(To, false, false, null).Single();
+            var lastYear = RFDataViewModelFactory.GetCustomerAnalyseSalesFYComparisonViewModels(From, To, From.AddYears(-1), To.AddYears(-1)).Single();
+
+            Assert.Equal(220m, line.LineTotalAmount);
+            Assert.Equal("J100", line.Job.Identifier);
+            Assert.Equal("Time Billing", register.Layout);
+            Assert.Equal(300m, register.SaleAmount);
+            Assert.Equal("Harbour Cafe", ageing.CardName);
+            Assert.Equal(80m.ToString("c"), ageing.Period1String);
+            Assert.Equal(200m, lastYear.AmountDifferent);
+        }
+
+        // A sale line shows its foreign amount only when the sale is in a foreign currency, and its Value when the foreign figure is missing.
+        [Theory]
+        [InlineData(null, null, 150)]
+        [InlineData(4, 90.0, 90)]
+        [InlineData(4, null, 100)]
+        public void CustomerSaleDetailLineAmountFollowsTheSaleCurrency(int? currencyId, double? lineForeign, double expected)
+        {
+            var company = new SmallCompany(multiCurrency: true);
+            company.Host.Put(InMemoryHost.Row<IRptCustomerSaleDetail>(new
+            {
+                Id = 7,
+                SaleAmount = Amount(100m, 150m, currencyId),
+                LineAmount = Amount(100m, 150m, currencyId),
+                LineAmountForeign = (decimal?)lineForeign,
+                LineTaxAmount = Amount(0m, 0m, currencyId),
+            }));
+            company.Start();
+
+            var line = RFDataViewModelFactory.GetCustomerSaleDetailViewModels(From, To, SaleReportStatus.Open, new int[0], new int[0]).Single();
+
+            Assert.Equal((decimal)expected, line.LineAmount);
+        }
+
+        // Ageing detail groups an invoice by the sign of its balance (0 owing, 1 credit, 2 settled) and marks an overdue due date with "*".
+        [Theory]
+        [InlineData(120, 0, true, "*")]
+        [InlineData(120, 0, false, "")]
+        [InlineData(-40, 1, true, null)]
+        [InlineData(0, 2, true, null)]
+        public void ReceivablesAgeingDetailGroupsByBalanceAndMarksOverdue(int balance, short status, bool overdue, string mark)
+        {
+            var due = new DateTime(2026, 9, 30);
+            var company = new SmallCompany();
+            company.Host.Put(InMemoryHost.Row<IRptReceivablesAgeingDetail>(new
+            {
+                Id = 3,
+                OverdueDate = overdue ? due.AddDays(1) : due,
+                AgeingDetailInvoiceLines = InMemoryHost.Row<IRptReceivablesAgeingDetailInvoiceLine>(new { Id = 11, BalanceDue = SmallCompany.Amount(balance), DueDate = due }),
+            }));
+            company.Start();
+
+            var detail = RFDataViewModelFactory.GetReceivablesAgeingDetailDataModels(To, false, false, null).Single();
+
+            Assert.Equal(status, detail.OpenStatus);
+            Assert.Equal(mark == null ? string.Empty : due.ToShortDateString() + (mark == "*" ? " *" : ""), detail.FormattedDueDate);
+        }
+
+        // The ageing summary shows a period in the customer's currency only for a foreign-currency account.
+        [Theory]
+        [InlineData(null, 130)]
+        [InlineData(4, 100)]
+        public void ReceivablesAgeingSummaryPeriodsFollowTheAccountCurrency(int? currencyId, double expected)
+        {
+            var company = new SmallCompany(multiCurrency: true);
+            company.Host.Put(InMemoryHost.Row<IRptReceivablesAgeingSummary>(new { Id = 3, AccountBalance = Amount(100m, 130m, currencyId), Period1 = Amount(100m, 130m, currencyId) }));
+            company.Start();
+
+            var ageing = RFDataViewModelFactory.GetReceivablesAgeingSummaryDataModels(To, false, false, null).Single();
+
+            Assert.Equal((decimal)expected, ageing.Period1);
         }
     }
 }

@@ -74,7 +74,7 @@ namespace VALNEVIK.Huxley.API.Entities
     {
     }
 
-    public interface IAccount
+    public interface IAccount : IEntity
     {
         string AccountName { get; set; }
 

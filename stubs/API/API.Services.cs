@@ -24,9 +24,10 @@ namespace VALNEVIK.Huxley.API.Services
 
         IEnumerable<ICustomForm> GetCustomFormsByNameAndCategory(string formName, int? formCategory);
 
-        IEnumerable<ICustomForm> GetCustomFormsByType(int? formType);
+        // The form type of a custom form is kept in its FormSubCategory (see FormDataModelRepository.SaveCustomForm).
+        IEnumerable<ICustomForm> GetCustomFormsByType(int? formSubCategory);
 
-        ICustomForm GetCustomFormByNameAndType(string formName, int? formType);
+        ICustomForm GetCustomFormByNameAndType(string formName, int? formSubCategory);
     }
 
     public interface ICompanyDefaultFormContainerService : IServiceBase

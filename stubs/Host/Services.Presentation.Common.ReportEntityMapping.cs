@@ -7,6 +7,7 @@ namespace VALNEVIK.Huxley.Services.Presentation.Common.ReportEntityMapping
     public enum CurrencyPositionOfSymbol
     {
         Front,
+        Back,
     }
 
     public enum CurrencyNegativeNumberFormat

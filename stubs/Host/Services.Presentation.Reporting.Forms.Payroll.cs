@@ -194,9 +194,9 @@ namespace VALNEVIK.Huxley.Services.Presentation.Reporting.Forms.Payroll
 
         string PaymentMethod { get; set; }
 
-        string PayPeriodEnd { get; set; }
+        DateTime? PayPeriodEnd { get; set; }
 
-        string PayPeriodStart { get; set; }
+        DateTime? PayPeriodStart { get; set; }
 
         IEnumerable<IFrmPaySlipLines> PaySlipLines { get; set; }
 
@@ -428,9 +428,9 @@ namespace VALNEVIK.Huxley.Services.Presentation.Reporting.Forms.Payroll
 
         public string NotesFromCard { get; set; }
 
-        public string PayPeriodEnd { get; set; }
+        public DateTime? PayPeriodEnd { get; set; }
 
-        public string PayPeriodStart { get; set; }
+        public DateTime? PayPeriodStart { get; set; }
 
         public IEnumerable<IFrmPaySlipLines> PaySlipLines { get; set; }
 
@@ -517,9 +517,9 @@ namespace VALNEVIK.Huxley.Services.Presentation.Reporting.Forms.Payroll
 
         public string NotesFromCard { get; set; }
 
-        public string PayPeriodEnd { get; set; }
+        public DateTime? PayPeriodEnd { get; set; }
 
-        public string PayPeriodStart { get; set; }
+        public DateTime? PayPeriodStart { get; set; }
 
         public IEnumerable<IFrmPaySlipLines> PaySlipLines { get; set; }
 

@@ -131,7 +131,7 @@ namespace VALNEVIK.Huxley.UI.API.Base
 
         bool Purge13 { get; set; }
 
-        DateTime PurgeDate { get; set; }
+        DateTime? PurgeDate { get; set; }
     }
 
     public interface IUIConnection

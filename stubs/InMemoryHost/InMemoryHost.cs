@@ -211,6 +211,18 @@ namespace VALNEVIK.Huxley.Host.InMemory
             for (int i = 0; i < parameters.Length; i++)
             {
                 var argument = arguments[i];
+                if (argument is IEnumerable && !(argument is string) && parameters[i].Name.EndsWith("s") && !parameters[i].Name.EndsWith("Ids", StringComparison.OrdinalIgnoreCase))
+                {
+                    // A list of values (e.g. formCategories) holds the value of the row's property named in the singular (lists of ids are left as they were).
+                    var name = parameters[i].Name;
+                    var single = FindProperty(row.GetType(), name.EndsWith("ies") ? name.Substring(0, name.Length - 3) + "y" : name.Substring(0, name.Length - 1));
+                    if (single != null && !((IEnumerable)argument).Cast<object>().Any(a => Equals(a, single.GetValue(row, null))))
+                    {
+                        return false;
+                    }
+                    keys += single != null ? 1 : 0;
+                    continue;
+                }
                 if (argument == null || !IsSimple(argument.GetType()))
                 {
                     continue;
@@ -220,8 +232,9 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 {
                     property = FindProperty(row.GetType(), "Id");
                 }
-                if (property == null)
+                if (property == null || (argument is Enum && property.PropertyType == typeof(bool)))
                 {
+                    // an enum (e.g. a status to filter by) says nothing comparable about a flag of the row
                     continue;
                 }
                 var value = property.GetValue(row, null);

@@ -24,7 +24,7 @@ namespace VALNEVIK.Huxley.RF.Resources.Languages
 
         public static string Activity_NonHourly { get { return "Non-Hourly"; } }
 
-        public static string DEFAULT_CARD_ID { get { return "Default Card ID"; } }
+        public static string DEFAULT_CARD_ID { get { return "*None"; } }
 
         public static string ErrMsg_BalancePreConversionPurgeFinancialYear { get { return "Balances are not available for dates before the conversion date, the purge date or the start of the current financial year."; } }
 

@@ -462,7 +462,7 @@ namespace VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards
         AllocationType Type { get; set; }
     }
 
-    public interface IRptCustomerSaleDetail : IRptCustomerSaleSummary
+    public interface IRptCustomerSaleDetail : VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales.IRptGISCustomer
     {
         IRptAccountSummary Account { get; set; }
 

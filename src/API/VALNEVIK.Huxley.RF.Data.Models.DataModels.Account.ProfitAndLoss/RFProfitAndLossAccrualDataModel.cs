@@ -57,7 +57,7 @@ public class RFProfitAndLossAccrualDataModel :
     {
         get
         {
-            if (ProfitAndLossType == ProfitAndLossType.ProfitSplit)
+            if (ProfitAndLossMap.ContainsKey(AccountType) && ProfitAndLossType == ProfitAndLossType.ProfitSplit)
             {
                 return "PS-" + Identifier;
             }
@@ -74,7 +74,7 @@ public class RFProfitAndLossAccrualDataModel :
             {
                 return string.Empty;
             }
-            else if (ProfitAndLossType == ProfitAndLossType.ProfitSplit)
+            else if (ProfitAndLossMap.ContainsKey(AccountType) && ProfitAndLossType == ProfitAndLossType.ProfitSplit)
             {
                 return string.Empty;
             }

@@ -597,6 +597,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public IEnumerable<FormItemPurchaseOrderDataModel> GetPurchaseOrderItemDataModel(FormPurchaseStatus type, int[] ids)
         {
+            ThrowIfNotInitialised();
             IPresentationPurchasesService service = Context.CreateService<IPresentationPurchasesService>();
             if (null == service)
             {
@@ -614,6 +615,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public FormItemPurchaseOrderDataModel GetPurchaseOrderItemDummyDataModel()
         {
+            ThrowIfNotInitialised();
             var dummyDataModel = new FormItemPurchaseOrderDummyDataModel();
             return new FormItemPurchaseOrderDataModel(Context, dummyDataModel);
         }

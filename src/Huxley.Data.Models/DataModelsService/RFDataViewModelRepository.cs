@@ -230,16 +230,13 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             if (registerDetail != null)
             {
-                if (RFDataViewModelFactory.PurgeDate != null)
-                {
-                    itemsRegisterDetail.AddRange(
-                        registerDetail.Select(
-                            item =>
-                                new RFItemsRegisterDetailDataModel(item,
-                                    DateValidation.PreDated(filter.DateFrom, RFDataViewModelFactory.PurgeDate.Value,
-                                        (short)RFDataViewModelFactory.LastFiscalMonth,
-                                        (short)RFDataViewModelFactory.CurrentFinancialYear))));
-                }
+                itemsRegisterDetail.AddRange(
+                    registerDetail.Select(
+                        item =>
+                            new RFItemsRegisterDetailDataModel(item,
+                                RFDataViewModelFactory.PurgeDate.HasValue && DateValidation.PreDated(filter.DateFrom, RFDataViewModelFactory.PurgeDate.Value,
+                                    (short)RFDataViewModelFactory.LastFiscalMonth,
+                                    (short)RFDataViewModelFactory.CurrentFinancialYear))));
             }
 
             return itemsRegisterDetail;
@@ -264,16 +261,13 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             if (registerSummary != null)
             {
-                if (RFDataViewModelFactory.PurgeDate != null)
-                {
-                    itemsRegisterSummary.AddRange(
-                        registerSummary.Select(
-                            item =>
-                                new RFItemsRegisterSummaryDataModel(item,
-                                    DateValidation.PreDated(filter.AsOfDate, RFDataViewModelFactory.PurgeDate.Value,
-                                        (short)RFDataViewModelFactory.LastFiscalMonth,
-                                        (short)RFDataViewModelFactory.CurrentFinancialYear))));
-                }
+                itemsRegisterSummary.AddRange(
+                    registerSummary.Select(
+                        item =>
+                            new RFItemsRegisterSummaryDataModel(item,
+                                RFDataViewModelFactory.PurgeDate.HasValue && DateValidation.PreDated(filter.AsOfDate, RFDataViewModelFactory.PurgeDate.Value,
+                                    (short)RFDataViewModelFactory.LastFiscalMonth,
+                                    (short)RFDataViewModelFactory.CurrentFinancialYear))));
             }
 
             return itemsRegisterSummary;

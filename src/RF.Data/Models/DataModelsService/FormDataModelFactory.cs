@@ -71,6 +71,21 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             return true;
         }
 
+        public static void CheckAndResetCompanyDefaultForms(Enums.CompanyDefaultFormType companyDefaultFormType, string formName, string defaultFormName)
+        {
+            _formDataModelFactory.CheckAndResetCompanyDefaultForms(companyDefaultFormType, formName, defaultFormName);
+        }
+
+        public static void CheckAndDeleteUserPropertyDefaultForms(string userPropertyName, string formName)
+        {
+            _formDataModelFactory.CheckAndDeleteUserPropertyDefaultForms(userPropertyName, formName);
+        }
+
+        public static void CheckAndResetCustomerSellingDetailsPrintedForms(string formName)
+        {
+            _formDataModelFactory.CheckAndResetCustomerSellingDetailsPrintedForms(formName);
+        }
+
         public static IEnumerable<ICustomForm> GetCustomFormsByCategory(IEnumerable<int?> formCategories)
         {
             return _formDataModelFactory.GetCustomFormsByCategory(formCategories);
@@ -294,6 +309,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         public static IEnumerable<FormItemInvoiceDataModel> GetItemLabelInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
             return _formDataModelFactory.GetItemLabelInvoiceDataModel(type, ids);
+        }
+        public static IEnumerable<FormItemInvoiceDataModel> GetPaymentOptionsDataModel(FormInvoiceStatus type, int[] ids, FormTemplateDefinition templateType, bool isElectronicPaymentsEnabled)
+        {
+            return _formDataModelFactory.GetPaymentOptionsDataModel(type, ids, templateType, isElectronicPaymentsEnabled);
         }
         public static FormItemInvoiceDataModel GetItemInvoiceDummyDataModel()
         {

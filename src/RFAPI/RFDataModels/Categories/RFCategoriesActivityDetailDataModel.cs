@@ -239,7 +239,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
 
         public string DisplayAccountNumber => this.CategoriesActivityDetailModel.AccountIdentifier;
 
-        public string IsCredit => (this.CategoriesActivityDetailModel.Debit > this.CategoriesActivityDetailModel.Credit) ? string.Empty : "cr";
+        public string IsCredit => ((this.CategoriesActivityDetailModel.Debit ?? decimal.Zero) > (this.CategoriesActivityDetailModel.Credit ?? decimal.Zero)) ? string.Empty : "cr";
         #endregion
     }
 
