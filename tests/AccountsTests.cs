@@ -33,6 +33,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                 InMemoryHost.Row<IRptAccountHistory>(new { Id = 11, AccountId = 11, Identifier = "1-1100", OpeningBalance = 4000m }),
                 InMemoryHost.Row<IRptTransactionJournal>(new { JournalLineId = 3, JournalType = 1, Identifier = "1-1100", Debit = 320m, Credit = 0m }),
                 InMemoryHost.Row<IRptJournals>(new { Id = 5, JournalType = SourceJournalType.Sales, Description = "Sale;\nHarbour Cafe" }),
+                InMemoryHost.Row<IRptJournals>(new { Id = 5, JournalType = SourceJournalType.Purchase, Description = "Purchase" }),
                 InMemoryHost.Row<IRptSession>(new { Id = 77, JournalLineId = 4, Identifier = "1-1100", Debit = 320m }),
                 InMemoryHost.Row<IUserAuditSummary>(new { Id = 6, UserName = "Administrator", SessionId = new Guid("0b1d2c3e-0000-4000-8000-000000000001") }));
             company.Start();

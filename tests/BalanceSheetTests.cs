@@ -29,15 +29,15 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             company.Start();
 
             var sheet = RFDataViewModelFactory.GetBalanceSheetViewModels(AsAt, P13).ToList();
-            Assert.Equal(new[] { 1, 5 }, sheet.Select(s => s.Id));
+            Assert.Equal(new[] { 1 }, sheet.Select(s => s.Id));
             Assert.Equal(2500m, sheet[0].Balance);
             Assert.Equal("      1-1100", sheet[0].PaddedAccountNumber);
             Assert.Equal("      Cheque Account", sheet[0].PaddedAccountName);
             Assert.Equal(11100, sheet[0].AccountNumber);
 
-            var periods = RFDataViewModelFactory.GetBalanceSheetMultiPeriodSpreadsheetViewModels(AsAt.AddYears(-1), AsAt).ToList();
-            Assert.Equal(new[] { 2, 3 }, periods.Select(p => p.Id));
-            Assert.Equal(new[] { 10m, 20m }, periods[0].Periods);
+            var periods = RFDataViewModelFactory.GetBalanceSheetMultiPeriodSpreadsheetViewModels(AsAt.AddYears(-1), AsAt).Single();
+            Assert.Equal(2, periods.Id);
+            Assert.Equal(new[] { 10m, 20m }, periods.Periods);
             Assert.Equal(75m, RFDataViewModelFactory.GetBalanceSheetMultiPeriodBudgetSpreadsheetViewModels(AsAt).Single().OpeningBalance);
 
             var lastYear = RFDataViewModelFactory.GetBalanceSheetLastYearAnalysisSummaryViewModels(AsAt, P13).Single();

@@ -21,9 +21,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         public void CardReportsNameTheCardsAndFormatTheirAmounts()
         {
             var company = new SmallCompany();
-            var lee = InMemoryHost.Row<IRptCardDetail>(new { Id = 1, Name = "Lee", Name2 = "Ann", IsIndividual = true, Type = CardType.Customer, Ctype = 1, CardIdentifier = "CUS001", Status = true, CurrentBalanceValue = SmallCompany.Amount(250m), ItemPriceLevel = "" });
+            var lee = InMemoryHost.Row<IRptCardSummary>(new { Id = 1, Name = "Lee", Name2 = "Ann", IsIndividual = true, Type = CardType.Customer, Ctype = 1, CardIdentifier = "CUS001", Status = true, CurrentBalanceValue = SmallCompany.Amount(250m) });
             var bay = InMemoryHost.Row<IRptCardSummary>(new { Id = 2, CompanyName = "Bay Timber", Type = CardType.Supplier, Ctype = 2, CardIdentifier = "*None", Status = false, CurrentBalanceValue = SmallCompany.Amount(-80m) });
-            company.Host.Put(lee, bay,
+            company.Host.Put(lee, bay, InMemoryHost.Row<IRptCardDetail>(new { Id = 1, Name = "Lee", Type = CardType.Customer, CurrentBalanceValue = SmallCompany.Amount(250m), ItemPriceLevel = "" }),
                 InMemoryHost.Row<IRptCompositeRecords<IRptCardSummary>>(new { Records = new[] { lee, bay } }),
                 InMemoryHost.Row<ICardLookup>(new { Id = 1, Name = "Lee", Name2 = "Ann", IsIndividual = true, Type = CardType.Customer, Identifier = "CUS001" }),
                 InMemoryHost.Row<ICardLookup>(new { Id = 2, CompanyName = "Bay Timber", Type = CardType.Supplier, Identifier = "*None" }),
@@ -44,7 +44,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Contains(2, RFDataViewModelFactory.GetReportCardFilters(null, null, null, null, null, CardType.Supplier).Select(c => c.Id));
             Assert.Equal(2, RFDataViewModelFactory.GetCardListSummaryViewModels(new[] { 1, 2 }, null, null, CardType.None).Count());
             Assert.Equal(new[] { "CUS001", "" }, RFDataViewModelFactory.GetCardListSummaryViewModels(false, new[] { 1, 2 }, null, null).Select(c => c.CardID));
-            Assert.Equal(1, RFDataViewModelFactory.GetCardListSummaryViewModel(1).Id);
+            Assert.Equal("Bay Timber", RFDataViewModelFactory.GetCardListSummaryViewModel(2).CardName);
 
             var detail = RFDataViewModelFactory.GetCardListDetailViewModels(null, new[] { 1 }).Single();
             Assert.Equal("Base Selling Price", detail.ItemPriceLevel);

@@ -40,7 +40,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(new[] { "InsertItem", "InsertItem", "UpdateItem" }, company.Host.Saved.Select(c => c.Member));
             Assert.Equal("new logo", FormDataModelFactory.GetCustomFormByNameAndType("My invoice", ItemInvoice).Description);
 
-            saved.Id = 91;
             FormDataModelFactory.RemoveCustomForm("My invoice", ItemInvoice);
             Assert.Equal(91, company.Host.Removed.Single().Arguments[0]);
             Assert.Null(FormDataModelFactory.GetCustomFormByNameAndType("My invoice", ItemInvoice));
@@ -51,7 +50,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         {
             var company = new SmallCompany();
             var customer = InMemoryHost.Row<ICustomer>(new { SellingDetails = InMemoryHost.Row<ICustomerSellingDetails>(new { PrintedForm = "My invoice" }) });
-            company.Host.Put(customer, InMemoryHost.Row<IUserPropertyString>(new { Value = "My invoice" }));
+            var other = InMemoryHost.Row<ICustomer>(new { SellingDetails = InMemoryHost.Row<ICustomerSellingDetails>(new { PrintedForm = "Other form" }) });
+            company.Host.Put(customer, other, InMemoryHost.Row<IUserPropertyString>(new { Name = "LastInvoiceForm", Value = "My invoice" }));
             company.Host.Answers["GetStoredLastUsedFormsValue(0)"] = "My invoice";
             company.Start();
 
@@ -62,6 +62,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal("Standard invoice", company.Host.Answers["GetStoredLastUsedFormsValue(0)"]);
             Assert.Equal("LastInvoiceForm", company.Host.Removed.Single(c => c.Member == "DeleteProperty").Arguments[0]);
             Assert.Null(customer.SellingDetails.PrintedForm);
+            Assert.Equal("Other form", other.SellingDetails.PrintedForm);
             Assert.Contains(company.Host.Saved, c => c.Member == "UpdateItems");
         }
 
@@ -69,7 +70,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         public void DefaultFormsOtherThanTheRemovedOneStay()
         {
             var company = new SmallCompany();
-            company.Host.Put(InMemoryHost.Row<IUserPropertyString>(new { Value = "Other form" }));
+            company.Host.Put(InMemoryHost.Row<IUserPropertyString>(new { Name = "LastInvoiceForm", Value = "Other form" }));
             company.Host.Answers["GetStoredLastUsedFormsValue(0)"] = "Other form";
             company.Start();
 

@@ -43,7 +43,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var summary = RFDataViewModelFactory.GetGstSummaryAccrualList(From, To, P13, new[] { 1 }).Single(s => s.Id == 1);
             Assert.Equal(100m, summary.TaxAmount);
             Assert.Equal(1000m.ToString("c"), summary.SaleValueExcludeTaxString);
-            Assert.Equal(string.Empty, RFDataViewModelFactory.GetGstSummaryCashList(From, To, P13, new[] { 1 }).Single(s => s.Id == 2).PurchaseValueString);
+            Assert.Equal(string.Empty, RFDataViewModelFactory.GetGstSummaryCashList(From, To, P13, new[] { 1 }).Single().PurchaseValueString);
 
             var accrual = RFDataViewModelFactory.GetGstDetailAccrualList(From, To, P13, new[] { 1 }).Single(d => d.Id == 2);
             Assert.Equal("00000042", accrual.IDNumber);

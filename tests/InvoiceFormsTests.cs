@@ -36,7 +36,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                     InMemoryHost.Row<IFrmItemInvoiceLines>(new { Id = 3, MyItemNo = "FROTH", ExAmount = 89m })
                 },
                 InvoiceTaxLines = new[] { TaxLine(0, 10d, 21.9m) }
-            }));
+            }), InMemoryHost.Row<IFrmItemInvoiceHeader>(new { Id = 8 }));
             company.Start();
 
             var invoice = FormDataModelFactory.GetItemInvoiceDataModel(FormInvoiceStatus.Sale_Invoice, new[] { 7 }).Single();

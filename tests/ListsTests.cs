@@ -146,6 +146,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             RFDataViewModelFactory.RemoveCustomReport("Banking");
             Assert.Equal(8, company.Host.Removed.Single().Arguments[0]);
             Assert.Null(RFDataViewModelFactory.GetCustomReportByName("Banking"));
+
+            RFDataViewModelFactory.SaveCustomReport("Aged creditors", "by state", 1, new MemoryStream(new byte[] { 5 }));
+            RFDataViewModelFactory.RemoveCustomReport("Aged debtors");
+            Assert.Equal(new[] { "Aged creditors" }, RFDataViewModelFactory.GetCustomReportsDetails().Select(r => r.ReportName));
         }
 
         [Theory]

@@ -55,9 +55,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var lastYear = RFDataViewModelFactory.GetProfitAndLossLastYearAnalysisViewModels(From, To, P13).Single();
             Assert.Equal(-20m, lastYear.DifferenceAmount);
             Assert.Equal((-20m).ToString("N2") + "%", lastYear.DifferencePercentage);
-            var spreadsheet = RFDataViewModelFactory.GetProfitAndLossMultiPeriodSpreadsheetViewModels(From, To).ToList();
-            Assert.Equal(new[] { 9, 10 }, spreadsheet.Select(s => s.Id));
-            Assert.Equal(new[] { 1m, 2m, 3m }, spreadsheet[0].Periods);
+            var spreadsheet = RFDataViewModelFactory.GetProfitAndLossMultiPeriodSpreadsheetViewModels(From, To).Single();
+            Assert.Equal(9, spreadsheet.Id);
+            Assert.Equal(new[] { 1m, 2m, 3m }, spreadsheet.Periods);
             var budgetSheet = RFDataViewModelFactory.GetProfitAndLossMultiPeriodBudgetSpreadsheetViewModels(To).Single();
             Assert.Equal(new[] { 7m }, budgetSheet.Periods);
             Assert.True(budgetSheet.IsZeroBalance);

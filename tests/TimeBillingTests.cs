@@ -30,7 +30,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                 Slip(1, ActivityType.Hourly, new { ActivityStatus = true, Elapsed = 5435, Amount = 150m, AdjustAmount = -20m, Hours = 2m, Charge = 1.5m, SubtotalbyType = SubtotalBy.Customer, GroupCustomerID = 3, ActivityRateToUse = 1, Rate = 100m, BillableNo = 3m }),
                 Slip(2, ActivityType.NonHourly, new { Elapsed = 600, Amount = 80m, SubtotalbyType = SubtotalBy.Job, ActivityRateToUse = 2, ActivityRateBasis = 75m, Rate = 80m }));
             company.Start();
-            var filters = InMemoryHost.Row<IRptTimeBillingFilters>(new { FromDate = From, ToDate = To });
+            var filters = InMemoryHost.Row<IRptTimeBillingFilters>(new { FromDate = From, ToDate = To, FromId = "CUS001", ToId = "" });
 
             var summary = RFDataViewModelFactory.GetTimeBillingSummary(From, To).ToList();
 

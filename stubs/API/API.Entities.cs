@@ -224,6 +224,7 @@ namespace VALNEVIK.Huxley.API.Entities
     // What IUserPropertyService.GetPropertyByName hands back; src casts it to the typed property.
     public interface IUserProperty
     {
+        string Name { get; set; }
     }
 
     public interface IUserPropertyString : IUserProperty
@@ -234,6 +235,7 @@ namespace VALNEVIK.Huxley.API.Entities
     // What ICompanyPropertyService.GetPropertyByName hands back; src casts it to the typed property.
     public interface ICompanyProperty
     {
+        string Name { get; set; }
     }
 
     public interface ICompanyPropertyBool : ICompanyProperty

@@ -17,7 +17,7 @@ namespace VALNEVIK.Huxley.API.Services.Entities
 
     public interface ICardService : IServiceBase
     {
-        List<ICustomer> GetAllCustomersBySellingDetailsPrintedForm(string formName);
+        List<ICustomer> GetAllCustomersBySellingDetailsPrintedForm(string printedForm);
 
         void UpdateItems(IEnumerable<ICustomer> items);
     }

@@ -73,20 +73,20 @@ namespace VALNEVIK.Huxley.Presentation.API
 
         IEnumerable<IRptCardSummary> GetCardSummaries();
 
-        IEnumerable<IRptCardSummary> GetCardSummaries(CardType cardType);
+        IEnumerable<IRptCardSummary> GetCardSummaries(CardType type);
     }
 
     public interface IPresentationCardsReportsService : IServiceBase
     {
         IEnumerable<IRptCardAddresses> GetCardAddresses();
 
-        IEnumerable<IRptCardHistory> GetCardHistory(CardType cardType);
+        IEnumerable<IRptCardHistory> GetCardHistory(CardType type);
 
         IEnumerable<IRptCardIdentifier> GetCardIdentifiers();
 
         IEnumerable<IRptCardIdentifier> GetCardIdentifiersRpt();
 
-        IEnumerable<IRptCardDetail> GetCardListDetail(CardType? cardType, IEnumerable<int> cardIds);
+        IEnumerable<IRptCardDetail> GetCardListDetail(CardType? type, IEnumerable<int> cardIds);
 
         IEnumerable<IRptCardSummary> GetCardListSummary(IEnumerable<int> cardIds);
 
@@ -102,7 +102,7 @@ namespace VALNEVIK.Huxley.Presentation.API
 
         IEnumerable<IRptCardTransactions> GetCardTransactions(DateTime fromDate, DateTime toDate, int? sourceJournalType);
 
-        IEnumerable<IRptCardSummary> GetReportCardFilters(string identifier, string postcodeFrom, string postcodeTo, DateTime? lastContactedBefore, DateTime? recontactedOn, CardType? cardType);
+        IEnumerable<IRptCardSummary> GetReportCardFilters(string identifier, string postcodeFrom, string postcodeTo, DateTime? lastContactedBefore, DateTime? recontactedOn, CardType? type);
 
         IEnumerable<IRptToDoListOverdueContacts> GetToDoListOverdueContacts(DateTime asOfDate);
     }
@@ -436,9 +436,9 @@ namespace VALNEVIK.Huxley.Presentation.API
 
         IEnumerable<IRptActivitySummary> GetActivityList();
 
-        IEnumerable<IRptTimeBillingSummary> GetJobDetail(DateTime fromDate, DateTime toDate, IEnumerable<int> jobIds, SlipStatus activityStatus, ActivityType activityType);
+        IEnumerable<IRptTimeBillingSummary> GetJobDetail(DateTime fromDate, DateTime toDate, IEnumerable<int> jobRecordIds, SlipStatus activityStatus, ActivityType activityType);
 
-        IEnumerable<IRptTimeBillingSummary> GetJobSummary(DateTime fromDate, DateTime toDate, IEnumerable<int> jobIds, SlipStatus activityStatus, ActivityType activityType, SubtotalBy subtotalBy);
+        IEnumerable<IRptTimeBillingSummary> GetJobSummary(DateTime fromDate, DateTime toDate, IEnumerable<int> jobRecordIds, SlipStatus activityStatus, ActivityType activityType, SubtotalBy subtotalBy);
 
         IEnumerable<IRptTimeBillingSummary> GetCustomerDetails(DateTime fromDate, DateTime toDate, decimal? fromAmount, decimal? toAmount, SlipStatus activitySlipStatus, ActivityType activityType);
 
@@ -455,7 +455,7 @@ namespace VALNEVIK.Huxley.Presentation.API
 
         IEnumerable<IRptUser> GetUserList();
 
-        IEnumerable<IRptJournals> GetJournalHeader(int recID, int sourceJournal);
+        IEnumerable<IRptJournals> GetJournalHeader(int id, int journalType);
 
         IEnumerable<IRptTransactionJournal> GetTransactionJournal(DateTime? fromDate, DateTime? toDate, int? journalType, Period13Options period13Option, bool? isDisbursement);
     }

@@ -91,7 +91,15 @@ namespace VALNEVIK.Huxley.Host.InMemory
 
         internal static object NewRow(Type type, IDictionary<string, object> values)
         {
-            return Generator.CreateInterfaceProxyWithoutTarget(type, new RowInterceptor(values));
+            return Generator.CreateInterfaceProxyWithoutTarget(type, new RowInterceptor(values, type));
+        }
+
+        /// <summary>The interface a row was made as (<see cref="Row{T}"/> keeps its T), or the class of a row of the library's own.</summary>
+        internal static Type MadeAs(object row)
+        {
+            var accessor = row as IProxyTargetAccessor;
+            var interceptor = accessor == null ? null : accessor.GetInterceptors().OfType<RowInterceptor>().FirstOrDefault();
+            return interceptor != null && interceptor.Type != null ? interceptor.Type : row.GetType();
         }
 
         internal object Service(Type type)
@@ -195,14 +203,27 @@ namespace VALNEVIK.Huxley.Host.InMemory
         /// <summary>
         /// The rows of <paramref name="itemType"/> whose properties agree with the arguments named like them
         /// (an argument <c>id</c> or <c>…Id</c> is compared with the row's <c>Id</c> where the row has no property of that name).
+        /// Rows made as an interface derived from <paramref name="itemType"/> come only where there are none made as it.
         /// </summary>
         internal IEnumerable<object> Matching(Type itemType, ParameterInfo[] parameters, object[] arguments, bool byKeyOnly = false)
         {
-            return Rows.Where(row =>
+            var rows = Rows.Where(itemType.IsInstanceOfType).ToList();
+            var own = rows.Where(row => !MadeAs(row).IsInterface || MadeAs(row) == itemType).ToList();
+            return (own.Any() ? own : rows).Where(row =>
             {
                 int keys;
-                return itemType.IsInstanceOfType(row) && Agrees(row, parameters, arguments, out keys) && (keys > 0 || !byKeyOnly);
+                return Agrees(row, parameters, arguments, out keys) && (keys > 0 || !byKeyOnly);
             }).ToList();
+        }
+
+        /// <summary>Gives a saved row with no id the next free id among the rows made as the same type.</summary>
+        internal void GiveId(object row)
+        {
+            var id = FindProperty(row.GetType(), "Id");
+            if (id != null && id.PropertyType == typeof(int) && id.CanWrite && Equals(id.GetValue(row, null), 0))
+            {
+                id.SetValue(row, Rows.Where(other => MadeAs(other) == MadeAs(row)).Select(other => (int)id.GetValue(other, null)).DefaultIfEmpty(0).Max() + 1, null);
+            }
         }
 
         private static bool Agrees(object row, ParameterInfo[] parameters, object[] arguments, out int keys)
@@ -211,7 +232,17 @@ namespace VALNEVIK.Huxley.Host.InMemory
             for (int i = 0; i < parameters.Length; i++)
             {
                 var argument = arguments[i];
-                if (argument is IEnumerable && !(argument is string) && parameters[i].Name.EndsWith("s") && !parameters[i].Name.EndsWith("Ids", StringComparison.OrdinalIgnoreCase))
+                if (argument is IEnumerable && !(argument is string) && parameters[i].Name.Contains("Ids"))
+                {
+                    // A list of ids (e.g. cardIds, cardIdsToFilter) holds the row's …Id, or its Id.
+                    var name = parameters[i].Name;
+                    if (!InIds(row, name.Substring(0, name.IndexOf("Ids")) + "Id", (IEnumerable)argument, ref keys))
+                    {
+                        return false;
+                    }
+                    continue;
+                }
+                if (argument is IEnumerable && !(argument is string) && parameters[i].Name.EndsWith("s"))
                 {
                     // A list of values (e.g. formCategories) holds the value of the row's property named in the singular (lists of ids are left as they were).
                     var name = parameters[i].Name;
@@ -223,21 +254,35 @@ namespace VALNEVIK.Huxley.Host.InMemory
                     keys += single != null ? 1 : 0;
                     continue;
                 }
+                if (argument != null && !(argument is IEnumerable) && !IsSimple(argument.GetType()))
+                {
+                    // A filter (e.g. FormFilterParameters) selects by the lists of ids it holds (FormIds).
+                    foreach (var list in argument.GetType().GetProperties().Where(p => p.Name.EndsWith("Ids")))
+                    {
+                        if (!InIds(row, list.Name.Substring(0, list.Name.Length - 1), list.GetValue(argument, null) as IEnumerable, ref keys))
+                        {
+                            return false;
+                        }
+                    }
+                    continue;
+                }
                 if (argument == null || !IsSimple(argument.GetType()))
                 {
                     continue;
                 }
-                var property = FindProperty(row.GetType(), parameters[i].Name);
-                if (property == null && parameters[i].Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+                object owner;
+                var property = Member(row, parameters[i].Name, out owner);
+                if (property == null && parameters[i].Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(argument is string))
                 {
                     property = FindProperty(row.GetType(), "Id");
+                    owner = row;
                 }
                 if (property == null || (argument is Enum && property.PropertyType == typeof(bool)))
                 {
                     // an enum (e.g. a status to filter by) says nothing comparable about a flag of the row
                     continue;
                 }
-                var value = property.GetValue(row, null);
+                var value = property.GetValue(owner, null);
                 if (value == null || !Equals(Convert(argument, value.GetType()), value))
                 {
                     return false;
@@ -245,6 +290,37 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 keys++;
             }
             return true;
+        }
+
+        private static bool InIds(object row, string name, IEnumerable ids, ref int keys)
+        {
+            object owner;
+            var property = Member(row, name, out owner);
+            if (property == null)
+            {
+                property = FindProperty(row.GetType(), "Id");
+                owner = row;
+            }
+            if (ids == null || property == null || !ids.Cast<object>().Any())
+            {
+                return true;
+            }
+            keys++;
+            return ids.Cast<object>().Any(id => Equals(id, property.GetValue(owner, null)));
+        }
+
+        /// <summary>The row's property of that name, or one of a row that the row holds (e.g. a customer's SellingDetails.PrintedForm).</summary>
+        private static PropertyInfo Member(object row, string name, out object owner)
+        {
+            owner = row;
+            var property = FindProperty(row.GetType(), name);
+            if (property == null)
+            {
+                owner = row.GetType().GetInterfaces().SelectMany(t => t.GetProperties()).Where(p => !IsSimple(p.PropertyType) && ItemType(p.PropertyType) == null)
+                    .Select(p => p.GetValue(row, null)).FirstOrDefault(o => o != null && FindProperty(o.GetType(), name) != null);
+                property = owner == null ? null : FindProperty(owner.GetType(), name);
+            }
+            return property;
         }
 
         internal static PropertyInfo FindProperty(Type type, string name)
@@ -268,10 +344,14 @@ namespace VALNEVIK.Huxley.Host.InMemory
     {
         private readonly IDictionary<string, object> _values;
 
-        public RowInterceptor(IDictionary<string, object> values)
+        public RowInterceptor(IDictionary<string, object> values, Type type = null)
         {
             _values = values;
+            Type = type;
         }
+
+        /// <summary>The interface the row was made as.</summary>
+        public Type Type { get; private set; }
 
         public void Intercept(IInvocation invocation)
         {
@@ -334,6 +414,7 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 _host.Saved.Add(new HostCall(name, arguments));
                 foreach (var row in Rows(arguments).Where(row => !_host.Rows.Contains(row)))
                 {
+                    _host.GiveId(row);
                     _host.Rows.Add(row);
                 }
                 invocation.ReturnValue = InMemoryHost.Convert(returnType == typeof(bool) ? (object)true : null, returnType);
@@ -345,7 +426,9 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 var rows = Rows(arguments).ToList();
                 if (!rows.Any())
                 {
-                    rows = _host.Matching(typeof(object), method.GetParameters(), arguments, true).ToList();
+                    // by key, among the rows of the kinds that the service hands out
+                    rows = method.DeclaringType.GetMethods().Select(m => InMemoryHost.ItemType(m.ReturnType) ?? m.ReturnType).Where(t => t.IsInterface).Distinct()
+                        .SelectMany(kind => _host.Matching(kind, method.GetParameters(), arguments, true)).Distinct().ToList();
                 }
                 _host.Rows.RemoveAll(rows.Contains);
                 invocation.ReturnValue = InMemoryHost.Convert(returnType == typeof(bool) ? (object)rows.Any() : null, returnType);
