@@ -27,8 +27,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                 InMemoryHost.Row<ICategoryLookup>(new { Id = 7, Identifier = "HOB", Name = "Hobart", IsActive = true }),
                 InMemoryHost.Row<IRptCategoriesBalanceSheet>(new { Id = 1, CategoryID = 7, CategoriesIdentifier = "HOB", SelectedPeriod = 900m, Is13Period = true }),
                 InMemoryHost.Row<IRptCategoriesProfitAndLoss>(new { Id = 2, Category = hobart, SelectedPeriod = 300m, YearToDate = 1200m }),
-                InMemoryHost.Row<IRptCategoriesActivityDetail>(new { Id = 3, CategoryID = 7, AccountIdentifier = "1-1100", Debit = 50m, JobId = 4, IsTrackingReimbursements = true, PercentageComplete = 40m }),
-                InMemoryHost.Row<IRptCategoriesGeneralLedgerDetail>(new { Id = 4, CategoryID = 7, Debit = 80m, BeginningBalance = 20m }),
+                InMemoryHost.Row<IRptCategoriesActivityDetail>(new { Id = 3, CategoryID = 7, AccountIdentifier = "1-1100", Debit = 50m, JobId = 4, JobStatus = false, IsTrackingReimbursements = true, PercentageComplete = 40m }),
+                InMemoryHost.Row<IRptCategoriesGeneralLedgerDetail>(new { Id = 4, CategoryID = 7, Debit = 80m, BeginningBalance = 20m, JobId = 4, JobStatus = false }),
                 InMemoryHost.Row<IRptCategoriesGeneralLedgerSummary>(new { Id = 5, CategoryId = 7, Debit = 250m, Credit = 100m, beginningBalance = 1000m }),
                 InMemoryHost.Row<IRptCategoryTransactions>(new { Id = 6, CategoryId = 7, CategoryNumber = "HOB", Debit = 75m, JobNo = "J1", JobId = 4, JobStatus = true, PercentCompleted = 25.0 }));
             company.Start();
@@ -51,6 +51,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var activity = RFDataViewModelFactory.GetCategoriesActivityDetail(From, To, P13, new int[0]).Single();
             Assert.Equal("Yes", activity.IsTrackingReimbursements);
             Assert.Equal("40%", activity.PercentageComplete);
+            Assert.Equal("Inactive", activity.JobStatus);
             Assert.Equal(11100, activity.AccountNumber);
             Assert.Equal(string.Empty, activity.CategoriesActivityDetailAccountGroupingDataModel.IsCredit);
 
@@ -58,6 +59,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(80m.ToString("c"), detail.DebitString);
             Assert.Equal(string.Empty, detail.CreditString);
             Assert.Equal(20m.ToString("c"), detail.BeginningBalanceString);
+            Assert.Equal("Inactive", detail.JobStatus);
 
             var summary = RFDataViewModelFactory.GetCategoriesGeneralLedgerSummary(From, To, P13, null, null, null, null, null, null, null, null, null, null, null, null, new[] { 7 }).Single();
             Assert.Equal(150m.ToString("c"), summary.NetActivityString);

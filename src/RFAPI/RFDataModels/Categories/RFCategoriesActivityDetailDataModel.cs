@@ -127,7 +127,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
             {
                 if (CategoriesActivityDetail.JobId.HasValue)
                 {
-                    if (CategoriesActivityDetail.JobStatus.HasValue)
+                    if (CategoriesActivityDetail.JobStatus == true)
                     {
                         return RFStrings.Reports_Active;
                     }

@@ -168,7 +168,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
             {
                 if (CategoriesGeneralLedgerDetail.JobId.HasValue)
                 {
-                    if (CategoriesGeneralLedgerDetail.JobStatus.HasValue)
+                    if (CategoriesGeneralLedgerDetail.JobStatus == true)
                     {
                         return RFStrings.Reports_Active;
                     }
