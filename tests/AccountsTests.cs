@@ -89,6 +89,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 
             Assert.Equal(new[] { "", 45m.ToString("c"), "40%", "Yes", "Active" }, new[] { lines[0].DebitString, lines[0].CreditString, lines[0].PercentCompleted, lines[0].Reimbursable, lines[0].JobStatus });
             Assert.Equal(new[] { 45m.ToString("c"), "", "", "", "" }, new[] { lines[1].DebitString, lines[1].CreditString, lines[1].PercentCompleted, lines[1].Reimbursable, lines[1].JobStatus });
+            Assert.Equal(new int?[] { null, null }, new[] { lines[1].CategoryId, lines[1].WindowId });
         }
 
         [Fact]

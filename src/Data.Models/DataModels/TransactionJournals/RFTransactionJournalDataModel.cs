@@ -249,7 +249,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.TransactionJournals
         [ProductRestrictions(ProductCode.P10PremiumAccounting)]
         public int? CategoryId
         {
-            get { return TransactionJournal.CategoryId.Value; }
+            get { return TransactionJournal.CategoryId; }
         }
 
         [ProductRestrictions(ProductCode.P10PremiumAccounting)]
@@ -266,7 +266,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.TransactionJournals
 
         public int? WindowId
         {
-            get { return TransactionJournal.WindowId.Value; }
+            get { return TransactionJournal.WindowId; }
         }
 
         [ProductRestrictions(ProductCode.P10PremiumAccounting)]

@@ -232,7 +232,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.TransactionJournals
         /// </summary>
         public int? WindowId
         {
-            get => TransactionJournal.WindowId.Value;
+            get => TransactionJournal.WindowId;
         }
 
         /// <summary>

@@ -24,9 +24,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account.Exceptions
 
         public override int Id { get { return FutureTransactions.Id; } }
 
-        public int? BusinessEventId { get { return FutureTransactions.BusinessEventId.Value; } }
+        public int? BusinessEventId { get { return FutureTransactions.BusinessEventId; } }
 
-        public int? WindowId { get { return FutureTransactions.WindowId.Value; } }
+        public int? WindowId { get { return FutureTransactions.WindowId; } }
 
         public int BusinessEventType { get { return FutureTransactions.BusinessEventType; } }
 
