@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using VALNEVIK.Huxley.API.Configuration;
+using VALNEVIK.Huxley.API.Entities;
 using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.Card;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Forms.MailingLabels;
@@ -40,19 +41,21 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         public void InvoiceAndActivityStatementsAgeTheBalanceAndListTheTransactions()
         {
             var company = AudCompany();
+            company.Host.Rows.OfType<ICompany>().Single().PayeeNumber = "12345678";
             company.Host.Put(Statement(new
             {
                 Id = 51, ContactName = "Ann", Current = 380m, Period1 = 200m, Period2 = 0m, Period3 = 50m, FinanceCharges = 12.5m, IncTotal = 630m, CurrentBalance = 630m,
                 CardAddress1 = InMemoryHost.Row<IFrmCardAddress>(new { Address = "3 Quay Rd" }),
                 FrmStmtsInvoiceLines = new[]
                 {
-                    InMemoryHost.Row<IFrmStmtsInvoiceLines>(new { Id = 1, Invoice = "I-1", IncCharges = 500m, BalanceDue = 380m, DiscountLines = new[] { Applied(5, 20m) }, PaymentLines = new[] { Applied(9, 100m) } })
+                    InMemoryHost.Row<IFrmStmtsInvoiceLines>(new { Id = 1, Invoice = "90", Date = new DateTime(2026, 9, 1), IncCharges = 500m, BalanceDue = 380m, DiscountLines = new[] { Applied(5, 20m) }, PaymentLines = new[] { Applied(9, 100m) } })
                 },
-                ActivityLines = new[] { InMemoryHost.Row<IFrmStatementActivityLines>(new { Id = 1 }), InMemoryHost.Row<IFrmStatementActivityLines>(new { Id = 2 }) }
+                ActivityLines = new[] { InMemoryHost.Row<IFrmStatementActivityLines>(new { Id = 1, StatementRef = "90" }), InMemoryHost.Row<IFrmStatementActivityLines>(new { Id = 2 }) }
             }));
             company.Start();
 
             var statement = FormDataModelFactory.GetStatementsInvoiceDataModel(new[] { 51 }, StatementDate, true, false, true, true).Single();
+            Assert.Equal("7490000000123456789060064250", statement.Barcode); // read before IncTotal
             Assert.Equal(392.5m.ToString("C2"), statement.Current);
             Assert.Equal(50m.ToString("C2"), statement.Period3);
             Assert.Equal(642.5m.ToString("C2"), statement.IncTotal);
@@ -61,6 +64,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(new[] { null, 20m.ToString("C2"), null }, statement.FrmStmtsInvoiceLines.Select(l => l.PaymentDiscountsApplied));
 
             var activity = FormDataModelFactory.GetStatementsActivityDataModel(new[] { 51 }, StatementDate.AddMonths(-1), StatementDate, true, false, false).Single();
+            Assert.Equal("7490000000123456789060063000", activity.Barcode);
             Assert.Equal(630m.ToString("C2"), activity.CurrentBalance);
             Assert.Equal(380m.ToString("C2"), activity.Current);
             Assert.Equal(2, activity.ActivityLines.Count());

@@ -25,7 +25,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Statements
         private string _abn;
         private InvoicePayInfo _statementBarcode;
 
-        protected decimal? _incTotal;
+        protected decimal? _incTotal => AddFinanceChrge ? StmtsInvoiceSummary.IncTotal + StmtsInvoiceSummary.FinanceCharges : StmtsInvoiceSummary.IncTotal;
 
 
         public FormStatementBaseDataModel()
@@ -309,7 +309,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Statements
         {
             get
             {
-                return (_incTotal = AddFinanceChrge ? StmtsInvoiceSummary.IncTotal + StmtsInvoiceSummary.FinanceCharges : StmtsInvoiceSummary.IncTotal)?.ToString(CurrencyFormatter);
+                return _incTotal?.ToString(CurrencyFormatter);
             }
         }
 
