@@ -72,7 +72,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal("None and 20/100 Dollars", FormDataModelFactory.GetChequeDummy().AmountInNumeric);
             Assert.NotEmpty(FormDataModelFactory.GetChequeRegularDummy().LaserChequeRegularLines);
             Assert.NotEmpty(FormDataModelFactory.GetChequeRefundDummy().LaserChequeRefundLines);
-            Assert.NotEmpty(FormDataModelFactory.GetChequePayChequeDummy().LaserChequePayChequeLines);
+            var payCheque = FormDataModelFactory.GetChequePayChequeDummy();
+            Assert.NotEmpty(payCheque.LaserChequePayChequeLines);
+            Assert.All(typeof(FormChequePayChequeDataModel).GetProperties().Where(p => p.Name.StartsWith("Account")), p => Assert.Null(p.GetValue(payCheque))); // the sample has no bank accounts
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdvicePayBillsDummyDataModel().remittanceAdviceLine.Count());
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdviceSpendMoneyDummyDataModel().remittanceAdviceLine.Count());
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdviceCreditRefundsDummyDataModel().remittanceAdviceLine.Count());

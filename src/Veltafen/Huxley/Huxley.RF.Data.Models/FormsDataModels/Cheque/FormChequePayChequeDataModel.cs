@@ -36,7 +36,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount1.Amount;
+                return _payCheque.BankAccount1?.Amount;
             }
         }
 
@@ -45,7 +45,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount1.AccountName;
+                return _payCheque.BankAccount1?.AccountName;
             }
         }
         [FormField("Account1 - Bank Account Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -53,7 +53,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount1.AccountNumber;
+                return _payCheque.BankAccount1?.AccountNumber;
             }
         }
         [FormField("Account1 - BSB Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -61,7 +61,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount1.BSBNumber;
+                return _payCheque.BankAccount1?.BSBNumber;
             }
         }
         [FormField("Account2 - Amount", "Cheque", StyleKey = "DefaultStyle", BindingStringFormat = "C2", FieldHeight = 20, FieldWidth = 157)]
@@ -69,7 +69,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount2.Amount;
+                return _payCheque.BankAccount2?.Amount;
             }
         }
         [FormField("Account2 - Bank Account Name", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 346)]
@@ -77,7 +77,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount2.AccountName;
+                return _payCheque.BankAccount2?.AccountName;
             }
         }
         [FormField("Account2 - Bank Account Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -85,7 +85,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount2.AccountNumber;
+                return _payCheque.BankAccount2?.AccountNumber;
             }
         }
         [FormField("Account2 - BSB Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -93,7 +93,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount2.BSBNumber;
+                return _payCheque.BankAccount2?.BSBNumber;
             }
         }
         [FormField("Account3 - Amount", "Cheque", StyleKey = "DefaultStyle", BindingStringFormat = "C2", FieldHeight = 20, FieldWidth = 157)]
@@ -101,7 +101,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount3.Amount;
+                return _payCheque.BankAccount3?.Amount;
             }
         }
         [FormField("Account3 - Bank Account Name", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 346)]
@@ -109,7 +109,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount3.AccountName;
+                return _payCheque.BankAccount3?.AccountName;
             }
         }
         [FormField("Account3 - Bank Account Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -117,7 +117,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount3.AccountNumber;
+                return _payCheque.BankAccount3?.AccountNumber;
             }
         }
         [FormField("Account3 - BSB Number", "Cheque", StyleKey = "DefaultStyle", FieldHeight = 20, FieldWidth = 157)]
@@ -125,7 +125,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
         {
             get
             {
-                return _payCheque.BankAccount3.BSBNumber;
+                return _payCheque.BankAccount3?.BSBNumber;
             }
         }
 
