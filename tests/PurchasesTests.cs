@@ -36,6 +36,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(640m.ToString("c"), ageing.Period2String);
             Assert.Equal("Derwent Electrical", reportable.SupplierName);
             Assert.Equal(1100m, reportable.AmountPaid);
+            Assert.Equal(0m, reportable.Supplier.CurrentBalance);
         }
 
         // Ageing detail groups a bill by the sign of its balance (0 owing, 1 credit, 2 settled), marks an overdue

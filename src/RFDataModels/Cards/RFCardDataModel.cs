@@ -46,7 +46,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Cards
 		{
 			get
 			{
-				return CardSummary.CurrentBalanceValue.Value;
+				return CardSummary.CurrentBalanceValue == null ? decimal.Zero : CardSummary.CurrentBalanceValue.Value;
 			}
 		}
 
