@@ -234,7 +234,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                 Row<IPayrollCategoriesLookup>(new { Type = PayrollCategoryType.Superannuation }), Row<IRptEmployeeSuperannuationAdviceSummary>(), Row<IRptEmployeesActivitySummary>(),
                 Row<IRptEmployeesActivityDetail>(), Row<IRptSuperannuationEmployeeAdviceDetail>(), Row<ISuperannuationFundSummary>(), Row<IRptSuperannuationPaymentsByFund>(),
                 Row<IRptEmployeesPayrollAdvice>(), Row<IRptEmploymentDetails>(), Row<IRptPayrollSummary>(), Row<IRptEntitlementBalance>(),
-                Row<IRptSuperannuationAccrualByFund>(new { FundDetails = Row<IRptSuperannuationFundDetails>() }),
+                Row<IRptSuperannuationAccrualByFund>(new { FundDetails = Row<IRptSuperannuationFundDetails>() }), Row<IRptSuperannuationAccrualByCategory>(),
                 Row<IRptLiabilitiesPaymentRegisterDetail>(), Row<IRptPayrollAmountByCategory>(), Row<IRptPayrollLiabilityByCategory>());
             company.Start();
 
@@ -256,6 +256,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
                 () => RFDataViewModelFactory.GetPayrollSummaryViewModels(July1, July31),
                 () => RFDataViewModelFactory.GetSuperannuationAccrualByFundDetailViewModels(July1, July31),
                 () => RFDataViewModelFactory.GetSuperannuationAccrualByFundSummaryViewModels(July1, July31),
+                () => RFDataViewModelFactory.GetSuperannuationAccrualByCategoryViewModels(July1, July31),
                 () => RFDataViewModelFactory.GetEntitlementBalanceDataModels(July1, July31),
                 () => RFDataViewModelFactory.GetRFPayLiabilitiesPayRegisterDetail(July1, July31),
                 () => RFDataViewModelFactory.GetPayrollAmountByCategoryDataModels(July1, July31),

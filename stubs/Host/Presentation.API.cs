@@ -254,6 +254,8 @@ namespace VALNEVIK.Huxley.Presentation.API
 
         IEnumerable<IRptStatePayrollTax> GetRFStatePayrollTax(DateTime fromDate, DateTime toDate);
 
+        IEnumerable<IRptSuperannuationAccrualByCategory> GetRFSuperannuationAccrualByCategory(DateTime fromDate, DateTime toDate);
+
         IEnumerable<IRptSuperannuationAccrualByFund> GetRFSuperannuationAccrualByFundDetail(DateTime fromDate, DateTime toDate);
 
         IEnumerable<IRptSuperannuationAccrualByFund> GetRFSuperannuationAccrualByFundSummary(DateTime fromDate, DateTime toDate);

@@ -78,6 +78,12 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
             ThrowIfNotInitialised();
 
+            var payrollService = ApplicationContext.CreateService<IPresentationPayrollService>();
+            if (payrollService != null)
+            {
+                return payrollService.GetRFSuperannuationAccrualByCategory(fromDate.ToKind(DateTimeKind.Unspecified), toDate.ToKind(DateTimeKind.Unspecified)).Select(item => new RFSuperannuationAccrualByCategoryDataModel(item)).ToList();
+            }
+
             return new List<RFSuperannuationAccrualByCategoryDataModel>();
         }
 
