@@ -90,7 +90,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.NotEmpty(FormDataModelFactory.GetServiceInvoiceDummyDataModel().ServiceLines);
             Assert.NotEmpty(FormDataModelFactory.GetProfessionalInvoiceDummyDataModel().ProfessionalLines);
             Assert.NotEmpty(FormDataModelFactory.GetTimeBillingInvoiceDummyDataModel().TimeBillingLines);
-            Assert.NotNull(FormDataModelFactory.GetItemInvoiceDummyDataModel().Total);
+            Assert.Equal(99m.ToString("C2"), FormDataModelFactory.GetItemInvoiceDummyDataModel().Total);
         }
 
         [Theory]
