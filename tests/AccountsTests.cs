@@ -102,6 +102,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 
             Assert.True(line.IsRawMaterialAccount);
             Assert.Equal("Raw Material", line.Account.AccountName);
+            Assert.Equal("9-99999", line.Account.FormattedAccountNumber);
         }
     }
 }

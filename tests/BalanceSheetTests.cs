@@ -51,8 +51,25 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal((-25m).ToString("N2") + "%", budget.PercentageDifference);
         }
 
+        [Fact]
+        public void EachAccountTypesTotalComesAfterItsGroup()
+        {
+            var company = new SmallCompany();
+            company.Host.Put(
+                InMemoryHost.Row<IRptBalanceSheet>(new { Id = 1, Identifier = "1-0000", AccountName = "Assets", AccountType = AccountType.Asset, Level = 1, IsHeader = true }),
+                InMemoryHost.Row<IRptBalanceSheet>(new { Id = 2, Identifier = "1-1100", AccountName = "Cheque Account", AccountType = AccountType.Asset, Level = 2, Balance = 2500m }),
+                InMemoryHost.Row<IRptBalanceSheet>(new { Id = 3, Identifier = "2-0000", AccountName = "Liabilities", AccountType = AccountType.Liability, Level = 1, IsHeader = true }),
+                InMemoryHost.Row<IRptBalanceSheet>(new { Id = 4, Identifier = "2-1200", AccountName = "Trade Creditors", AccountType = AccountType.Liability, Level = 2, Balance = 300m }));
+            company.Start();
+
+            var sheet = RFDataViewModelFactory.GetBalanceSheetViewModels(AsAt, P13).ToList();
+            var lines = sheet.Concat(sheet.Where(s => s.Level == 1).Select(s => new RFBalanceSheetSubTotalModel(s, s.Identifier))).OrderBy(s => s.Identifier, StringComparer.Ordinal);
+
+            Assert.Equal(new[] { "Assets", "Cheque Account", "Total Assets", "Liabilities", "Trade Creditors", "Total Liabilities" }, lines.Select(l => l.AccountName));
+        }
+
         [Theory]
-        [InlineData(1, null)]
+        [InlineData(1, "1-99999999")]
         [InlineData(2, "1-1000999")]
         [InlineData(3, "1-100099")]
         public void SubTotalLineClosesItsGroupWithNameAndNumberOfItsLevel(int level, string identifier)
@@ -62,7 +79,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
 
             Assert.Equal(-7, total.Id);
             Assert.Equal("Total Assets", total.AccountName);
-            Assert.Equal(identifier ?? (int)AccountType.Asset + "-99999999", total.Identifier);
+            Assert.Equal(identifier, total.Identifier);
             Assert.Equal(string.Empty, total.PaddedAccountNumber);
             Assert.Equal(2, total.ChildLevel);
             Assert.Equal(-10m, total.AmountDifference);

@@ -72,7 +72,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal("None and 20/100 Dollars", FormDataModelFactory.GetChequeDummy().AmountInNumeric);
             Assert.NotEmpty(FormDataModelFactory.GetChequeRegularDummy().LaserChequeRegularLines);
             Assert.NotEmpty(FormDataModelFactory.GetChequeRefundDummy().LaserChequeRefundLines);
-            Assert.NotEmpty(FormDataModelFactory.GetChequePayChequeDummy().LaserChequePayChequeLines);
+            Assert.Equal("Wages", FormDataModelFactory.GetChequePayChequeDummy().LaserChequePayChequeLines.First().Type);
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdvicePayBillsDummyDataModel().remittanceAdviceLine.Count());
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdviceSpendMoneyDummyDataModel().remittanceAdviceLine.Count());
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdviceCreditRefundsDummyDataModel().remittanceAdviceLine.Count());

@@ -79,6 +79,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var company = new SmallCompany(multiCurrency: true);
             company.Host.Context["CompanySettings"] = InMemoryHost.Row<IUICompanySettings>(new { LocalCurrencyFormat = InMemoryHost.Row<ICurrencyFormat>(new { CurrencyCode = "AUD", CurrencyName = "Australian Dollar", CurrencySymbol = "$" }) });
             company.Host.Context["Connection"] = InMemoryHost.Row<IUIConnection>(new { Database = "Clearwater.myox", IsForInProcMode = true, LibraryPath = @"C:\Library" });
+            company.Host.Context["Version"] = "2026.11";
             company.Host.Context["AccountingProperties"] = InMemoryHost.Row<IUIAccountingProperties>(new { CurrentFiscalYear = 2027, LastFiscalMonth = 6 });
             company.Host.Put(
                 InMemoryHost.Row<IRptCustomValues>(new { CustomLists = new[] { InMemoryHost.Row<IRptCustomList>(new { ListType = (CustomListType)2, ListIndex = 1, Label = "Region" }) }, CustomListValues = new[] { InMemoryHost.Row<IRptCustomListValue>(new { ListType = (CustomListType)2, ListIndex = 1, Value = "South" }), InMemoryHost.Row<IRptCustomListValue>(new { ListType = (CustomListType)2, ListIndex = 1, Value = "North" }) } }),
@@ -121,7 +122,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(new object[] { "Administrator", true }, new object[] { user.UserName, user.IsActiveState });
 
             var audit = RFDataViewModelFactory.GetCompanyDataAuditorSummaryViewModels(AsOf, AsOf, new RFDataParameterCollection { { "COMPANY_DATA_AUDITOR", new RFDataParameterCollection { { "UncodedSalePayment", 3 }, { "UncodedPurchaseBill", 2 } } } }).ToList();
-            Assert.Equal(new[] { "Clearwater.myox", @"C:\Library", "Never Backed Up", "Not Selected" }, audit.Where((a, i) => new[] { 0, 2, 3, 5 }.Contains(i)).Select(a => a.Result));
+            Assert.Equal(new[] { "Clearwater.myox", "Australia 2026.11", @"C:\Library", "Never Backed Up", "Not Selected" }, audit.Where((a, i) => new[] { 0, 1, 2, 3, 5 }.Contains(i)).Select(a => a.Result));
             Assert.Contains(audit, a => a.Process == "1-1110 Cheque Account" && a.Result == "Never reconciled" && a.GroupHeaderId == 2);
             Assert.Equal(new[] { 3, 4 }, audit.Skip(audit.Count - 2).Select(a => a.GroupHeaderId));
             Assert.Equal(Enumerable.Range(1, audit.Count), audit.Select(a => a.RecordId));

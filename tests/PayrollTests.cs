@@ -76,6 +76,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(new[] { "Annual Leave Pay", "PAYG Withholding" }, rows.Take(2).Select(r => r.PayrollCategoryDescription));
             Assert.Equal(new[] { 1, 2, 1, 1 }, rows.Select(r => r.Id));
             Assert.Equal(new[] { "Wages", "Taxes", "Annual leave", null }, rows.Select(r => r.PayrollCategoryTypeDescription));
+            Assert.Equal(new decimal?[] { 1000m, -250m }, rows.Take(2).Select(r => r.AmountValue));   // tax shown negative, after the wages
+            Assert.Equal(new[] { 1, 2 }, rows.Take(2).Select(r => r.DisplayIndex));
             Assert.Equal(" Leave Started: " + July1.ToShortDateString(), rows[2].PayrollCategoryDescription);
             var employee = rows[1].EmployeeDetails;
             Assert.Equal(new object[] { "Smith, Anna", "Monthly", "Casual", 1000m, 750m }, new object[] { employee.Name, employee.PayFrequency, employee.EmploymentClassification, employee.GrossPay, employee.NetPay });

@@ -64,7 +64,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         }
 
         [Theory]
-        [InlineData(1, 1, "Income", null)]
+        [InlineData(1, 1, "Income", "4-99999999")]
         [InlineData(2, 2, "Total Income", "4-1000999")]
         [InlineData(4, 2, "Total Income", "4-10009")]
         public void SubTotalLineClosesItsGroupWithNameAndNumberOfItsLevel(int level, int filterLevel, string name, string identifier)
@@ -75,7 +75,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.True(total.IsSubTotal);
             Assert.Equal(-4, total.Id);
             Assert.Equal(name, total.AccountName);
-            Assert.Equal(identifier ?? (int)AccountType.Income + "-99999999", total.Identifier);
+            Assert.Equal(identifier, total.Identifier);
             Assert.Equal(string.Empty, total.PaddedAccountNumber);
             Assert.Equal(3, total.ChildLevel);
             Assert.Equal(-5m, total.AmountDifference);

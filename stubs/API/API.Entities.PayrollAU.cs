@@ -4,13 +4,16 @@ using System.Collections.Generic;
 
 namespace VALNEVIK.Huxley.API.Entities.PayrollAU
 {
+    // Wages is 1, the type of the library's own pay cheque preview line. The names of one category in the AR Live
+    // and the other version (Tax, PAYG; Deduction, Deductions; SuperannuationBeforeTaxDeduction, Superannuation) name
+    // the same value; the AR Live superannuation names stay apart, as one switch of src lists them all.
     public enum PayrollCategoryType
     {
         Unknown,
+        Wages,
         BankAccount,
         Component,
         Deduction,
-        Deductions,
         Deductions2,
         DirectEntitlement,
         Earnings,
@@ -26,7 +29,6 @@ namespace VALNEVIK.Huxley.API.Entities.PayrollAU
         OrdinaryEarningsOrTaxableAllowance,
         OtherDeduction,
         OtherTax,
-        PAYG,
         PAYGWithholding,
         PayCondition,
         PensionIncome,
@@ -42,7 +44,6 @@ namespace VALNEVIK.Huxley.API.Entities.PayrollAU
         SuperDeductionSalarySacrifice,
         SuperExpense,
         SuperReimbursementExpense,
-        Superannuation,
         SuperannuationAfterTaxDeduction,
         SuperannuationBeforeTaxDeduction,
         SuperannuationDeductionAfterTax,
@@ -57,7 +58,9 @@ namespace VALNEVIK.Huxley.API.Entities.PayrollAU
         UI,
         Wage,
         WageTime,
-        Wages,
+        PAYG = Tax,
+        Deductions = Deduction,
+        Superannuation = SuperannuationBeforeTaxDeduction,
     }
 
     public interface IPayrollCategoriesLookup

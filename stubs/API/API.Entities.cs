@@ -32,15 +32,16 @@ namespace VALNEVIK.Huxley.API.Entities
         RawMaterial,
     }
 
+    // Numbered as the first digit of an account number of the type (src prints it in a top-level total's number).
     public enum AccountType
     {
-        Asset,
+        Asset = 1,
         Liability,
         Equity,
         Income,
         CostOfSales,
         Expense,
-        OtherIncome,
+        OtherIncome = 8,
         OtherExpense,
         OtherExpenses,
         OperatingExpenses,

@@ -10,7 +10,7 @@ namespace VALNEVIK.Huxley.PresentationDomain.Reporting.Entities.Accounts
 
         public AccountType AccountType { get; set; }
 
-        public string FormattedAccountNumber { get; set; }
+        public string FormattedAccountNumber { get { return Identifier; } set { Identifier = value; } }
 
         public int Id { get; set; }
 

@@ -1,6 +1,7 @@
 // Stand-in for the Huxley host application: declarations with only the members that src/ calls.
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Text;
 
 namespace VALNEVIK.Huxley.RF.Resources.Utilities
@@ -66,7 +67,7 @@ namespace VALNEVIK.Huxley.RF.Resources.Utilities
         }
 
         /// <summary>
-        /// The display text of an enum value: its name split into words, e.g. "CashOnDelivery" gives
+        /// The display text of an enum value: its first declared name (not an alias) split into words, e.g. "CashOnDelivery" gives
         /// "Cash On Delivery"; a value without a name gives its number.
         /// </summary>
         public static string GetRFLocalisedText(this Enum value)
@@ -76,7 +77,8 @@ namespace VALNEVIK.Huxley.RF.Resources.Utilities
                 return string.Empty;
             }
 
-            var names = value.ToString().Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
+            var field = Array.Find(value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static), f => f.GetValue(null).Equals(value));
+            var names = (field == null ? value.ToString() : field.Name).Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
             var words = new List<string>();
             foreach (var name in names)
             {
