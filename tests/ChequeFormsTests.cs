@@ -73,7 +73,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.NotEmpty(FormDataModelFactory.GetChequeRegularDummy().LaserChequeRegularLines);
             Assert.NotEmpty(FormDataModelFactory.GetChequeRefundDummy().LaserChequeRefundLines);
             var payCheque = FormDataModelFactory.GetChequePayChequeDummy();
-            Assert.NotEmpty(payCheque.LaserChequePayChequeLines);
+            Assert.Equal("Wages", payCheque.LaserChequePayChequeLines.First().Type);
             Assert.All(typeof(FormChequePayChequeDataModel).GetProperties().Where(p => p.Name.StartsWith("Account")), p => Assert.Null(p.GetValue(payCheque))); // the sample has no bank accounts
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdvicePayBillsDummyDataModel().remittanceAdviceLine.Count());
             Assert.Equal(4, FormDataModelFactory.GetRemittanceAdviceSpendMoneyDummyDataModel().remittanceAdviceLine.Count());
