@@ -208,7 +208,7 @@ namespace VALNEVIK.Huxley.Host.InMemory
         internal IEnumerable<object> Matching(Type itemType, ParameterInfo[] parameters, object[] arguments, bool byKeyOnly = false)
         {
             var rows = Rows.Where(itemType.IsInstanceOfType).ToList();
-            var own = rows.Where(row => !MadeAs(row).IsInterface || MadeAs(row) == itemType).ToList();
+            var own = rows.Where(row => MadeAs(row) == itemType || !MadeAs(row).IsInterface).ToList();
             return (own.Any() ? own : rows).Where(row =>
             {
                 int keys;
@@ -244,7 +244,7 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 }
                 if (argument is IEnumerable && !(argument is string) && parameters[i].Name.EndsWith("s"))
                 {
-                    // A list of values (e.g. formCategories) holds the value of the row's property named in the singular (lists of ids are left as they were).
+                    // A list of values (e.g. formCategories) holds the value of the row's property named in the singular.
                     var name = parameters[i].Name;
                     var single = FindProperty(row.GetType(), name.EndsWith("ies") ? name.Substring(0, name.Length - 3) + "y" : name.Substring(0, name.Length - 1));
                     if (single != null && !((IEnumerable)argument).Cast<object>().Any(a => Equals(a, single.GetValue(row, null))))
@@ -271,12 +271,7 @@ namespace VALNEVIK.Huxley.Host.InMemory
                     continue;
                 }
                 object owner;
-                var property = Member(row, parameters[i].Name, out owner);
-                if (property == null && parameters[i].Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(argument is string))
-                {
-                    property = FindProperty(row.GetType(), "Id");
-                    owner = row;
-                }
+                var property = Member(row, parameters[i].Name, parameters[i].Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(argument is string), out owner);
                 if (property == null || (argument is Enum && property.PropertyType == typeof(bool)))
                 {
                     // an enum (e.g. a status to filter by) says nothing comparable about a flag of the row
@@ -295,12 +290,7 @@ namespace VALNEVIK.Huxley.Host.InMemory
         private static bool InIds(object row, string name, IEnumerable ids, ref int keys)
         {
             object owner;
-            var property = Member(row, name, out owner);
-            if (property == null)
-            {
-                property = FindProperty(row.GetType(), "Id");
-                owner = row;
-            }
+            var property = Member(row, name, true, out owner);
             if (ids == null || property == null || !ids.Cast<object>().Any())
             {
                 return true;
@@ -309,8 +299,11 @@ namespace VALNEVIK.Huxley.Host.InMemory
             return ids.Cast<object>().Any(id => Equals(id, property.GetValue(owner, null)));
         }
 
-        /// <summary>The row's property of that name, or one of a row that the row holds (e.g. a customer's SellingDetails.PrintedForm).</summary>
-        private static PropertyInfo Member(object row, string name, out object owner)
+        /// <summary>
+        /// The row's property of that name, or one of a row that the row holds (e.g. a customer's SellingDetails.PrintedForm),
+        /// or else, where <paramref name="orId"/>, the row's <c>Id</c>.
+        /// </summary>
+        private static PropertyInfo Member(object row, string name, bool orId, out object owner)
         {
             owner = row;
             var property = FindProperty(row.GetType(), name);
@@ -319,6 +312,11 @@ namespace VALNEVIK.Huxley.Host.InMemory
                 owner = row.GetType().GetInterfaces().SelectMany(t => t.GetProperties()).Where(p => !IsSimple(p.PropertyType) && ItemType(p.PropertyType) == null)
                     .Select(p => p.GetValue(row, null)).FirstOrDefault(o => o != null && FindProperty(o.GetType(), name) != null);
                 property = owner == null ? null : FindProperty(owner.GetType(), name);
+            }
+            if (property == null && orId)
+            {
+                owner = row;
+                property = FindProperty(row.GetType(), "Id");
             }
             return property;
         }
