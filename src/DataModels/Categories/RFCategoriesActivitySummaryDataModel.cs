@@ -270,9 +270,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
         {
             get
             {
-                var debit = CategoriesActivitySummaryModel.Debit;
-                var credit = CategoriesActivitySummaryModel.Credit;
-                return (debit > credit && debit != null && credit != null) ? "" : "cr";
+                var debit = CategoriesActivitySummaryModel.Debit ?? 0M;
+                var credit = CategoriesActivitySummaryModel.Credit ?? 0M;
+                return (debit > credit) ? "" : "cr";
             }
         }
 
