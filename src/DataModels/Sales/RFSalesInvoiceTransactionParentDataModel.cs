@@ -48,7 +48,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
 
         public override int GetHashCode()
         {
-            return _id.GetHashCode();
+            unchecked
+            {
+                return (ParentBusinessEventId.GetHashCode() * 397) ^ (InvoiceNo != null ? InvoiceNo.GetHashCode() : 0);
+            }
         }
     }
 }
