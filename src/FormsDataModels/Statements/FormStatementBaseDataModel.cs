@@ -38,7 +38,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Statements
         {
             Context = context;
             StmtsInvoiceSummary = stmtsEntity;
-            ABN = stmtsEntity.ABN;
+            ABN = stmtsEntity?.ABN;
         }
 
         public FormStatementBaseDataModel(IRFServiceContext context, IFrmStatementsSummary stmtsEntity, bool AddFinanceChrge)
