@@ -166,7 +166,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
                 double? rate = BusinessEventTaxDetail.Rate;
 
                 // The Tax Codes API will always return whole numbers for Rates of non-GST types.  These need to be converted to negatives to be treated as GST tax types in VALNEVIK.Huxley.
-                if (TaxCode.CodeType == TaxCodeType.AdjustedGSTFree || TaxCode.CodeType == TaxCodeType.AdjustedGSTIncomeTax)
+                if (TaxCode != null && (TaxCode.CodeType == TaxCodeType.AdjustedGSTFree || TaxCode.CodeType == TaxCodeType.AdjustedGSTIncomeTax))
                     rate = rate * -1;
 
                 return rate;
