@@ -363,7 +363,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ParentBusinessEventId.GetHashCode();
         }
     }
 }
