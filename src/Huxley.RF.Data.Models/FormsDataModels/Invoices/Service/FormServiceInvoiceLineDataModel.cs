@@ -80,7 +80,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Service
             TextWraping = TextWrapping.Wrap, IsVisible = false)]
         [FormTableColumn(FormTemplateType.XomDetail01, "INC AMOUNT", "Invoice", ContentAlignment = HorizontalAlignment.Right, Width = 90,
             TextWraping = TextWrapping.Wrap, IsVisible = false)]
-        [FormTableColumn(FormTemplateType.XomDetail02, "Total (inc-GST)", "Invoice", Width = 1175,
+        [FormTableColumn(FormTemplateType.XomDetail02, "Total (inc-GST)", "Invoice", Width = 175,
             ContentAlignment = HorizontalAlignment.Right, TextWraping = TextWrapping.Wrap)]
         public string IncAmount => _frmServiceInvoiceLines.IncAmount.HasValue ?
             _frmServiceInvoiceLines.ForeignCurrencyId.HasValue
