@@ -53,17 +53,17 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
 
         public string Address
         {
-            get { return ToDoListExpiringDiscounts.Address.Address; }
+            get { return ToDoListExpiringDiscounts.Address == null ? null : ToDoListExpiringDiscounts.Address.Address; }
         }
 
         public string Phone
         {
-            get { return ToDoListExpiringDiscounts.Address.Phone1; }
+            get { return ToDoListExpiringDiscounts.Address == null ? null : ToDoListExpiringDiscounts.Address.Phone1; }
         }
 
         public string Contact
         {
-            get { return ToDoListExpiringDiscounts.Address.ContactName; }
+            get { return ToDoListExpiringDiscounts.Address == null ? null : ToDoListExpiringDiscounts.Address.ContactName; }
         }
         public decimal OriginalAmount
         {
