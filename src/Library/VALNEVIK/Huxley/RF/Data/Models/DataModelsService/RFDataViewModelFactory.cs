@@ -200,7 +200,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
                     var purgedate = PurgeDate;
                     if(purgedate != null)
                     {
-                        if (purgedate > converterdate)
+                        if (converterdate == null || purgedate > converterdate)
                             converterdate = purgedate;
                     }
                 }
