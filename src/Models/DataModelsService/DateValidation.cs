@@ -320,6 +320,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         public static void PreConversionPurgeMonthValidate(DateTime dateValue, DateValidation.ValidationResult ret)
         {
             DateTime? convertOrPurgeDate = RFDataViewModelFactory.LastConvertOrPurgeDate;
+            if (!convertOrPurgeDate.HasValue)
+                return;
             DateTime eomDate = new DateTime(convertOrPurgeDate.Value.Year, convertOrPurgeDate.Value.Month, 1);
 
             if (dateValue < eomDate)
