@@ -52,7 +52,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Receipts
         public string Addr5Country { get { return ReceiptsSummary.Addr5Country; } }
 
         [FormField("Amount in English", "Receipts", StyleKey = "DefaultStyle", FieldWidth = 403)]
-        public string AmountInEnglish { get { return AmountsToWords.ConvertToWords(ReceiptsSummary.AmountReceived.Value); } }
+        public string AmountInEnglish { get { return ReceiptsSummary.AmountReceived.HasValue ? AmountsToWords.ConvertToWords(ReceiptsSummary.AmountReceived.Value) : string.Empty; } }
 
         [FormField("Amount in Numeric", "Receipts", StyleKey = "DefaultStyle")]
         public string AmountInNumeric
