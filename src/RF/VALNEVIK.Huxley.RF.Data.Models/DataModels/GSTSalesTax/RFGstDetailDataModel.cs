@@ -26,7 +26,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         public RFGstDetailDataModel( IRptGSTDetail rptGSTDetail ) : base( rptGSTDetail )
         {
             RptGSTDetail = rptGSTDetail;
-            IsP13FlagOn = RptGSTDetail.Is13Period;
+            if ( RptGSTDetail != null ) IsP13FlagOn = RptGSTDetail.Is13Period;
         }
 
         #endregion
