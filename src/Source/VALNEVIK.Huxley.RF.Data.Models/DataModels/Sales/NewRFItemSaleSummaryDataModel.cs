@@ -30,7 +30,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
 
         string IRFSalesBaseDataModel.Identifier
         {
-            get { return this.Customer.Identifier; }
+            get { return this.Customer == null ? string.Empty : this.Customer.Identifier; }
         }
 
         public int? ForeignCurrencyId
