@@ -24,7 +24,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
 
         public decimal BalanceDue
         {
-            get { return this.GISSale.BalanceDue.Value; }
+            get { return this.GISSale.BalanceDue?.Value ?? decimal.Zero; }
         }
         
         public string BalanceDueString
