@@ -62,12 +62,12 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account
 
 		public string DisplayAccountNumber
 		{
-			get { return DefaultAccountsList.LinkedAccount.Identifier; }
+			get { return DefaultAccountsList.LinkedAccount == null ? string.Empty : DefaultAccountsList.LinkedAccount.Identifier; }
 		}
 
 		public string SubAccountTypeText
 		{
-			get { return Helper.SubAccountTypeText(DefaultAccountsList.LinkedAccount.SubType); }
+			get { return DefaultAccountsList.LinkedAccount == null ? string.Empty : Helper.SubAccountTypeText(DefaultAccountsList.LinkedAccount.SubType); }
 		}
 
 		public string AccountSettingText
@@ -77,7 +77,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Account
 
 		public string IsCreditText
 		{
-			get { return Helper.IsCreditText(DefaultAccountsList.LinkedAccount.IsCredit); }
+			get { return DefaultAccountsList.LinkedAccount == null ? string.Empty : Helper.IsCreditText(DefaultAccountsList.LinkedAccount.IsCredit); }
 		}
 
 		public string AccountSettingGroupText
