@@ -173,7 +173,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices
 
 		[FormField(Constants.FormType.None, "Address 2", "Invoice", StyleKey = "AddressStyle")]
 		public string Address2
-			=> InvSummary.CardName + Environment.NewLine + InvSummary.CardAddress2.Address;
+			=> !string.IsNullOrEmpty(InvSummary.CardName) ? InvSummary.CardName + Environment.NewLine + InvSummary.CardAddress2?.Address : InvSummary.CardAddress2?.Address;
 
 		[FormField(Constants.FormType.None, "Shipping Address", "Invoice", StyleKey = "AddressStyle")]
 		public string ShipAddress => InvSummary.CardAddress2?.Address;
