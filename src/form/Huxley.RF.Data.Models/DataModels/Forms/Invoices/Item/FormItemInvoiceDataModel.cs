@@ -133,19 +133,19 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Item
         /// <summary>
         /// Gets Total Quantity/Units#
         /// </summary>
-        [FormField(FormTemplateType.ItemPreprinted_Invoice, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_InvoiceNoBackOrders, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_InvoiceB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_InvoiceNoBackOrdersB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_Quote, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_QuoteB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_Order, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_OrderNoBackOrders, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_OrderB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_OrderNoBackOrdersB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_PackSlip, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_PackSlipB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
-        [FormField(FormTemplateType.ItemPreprinted_Invoice_UK, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##%)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_Invoice, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_InvoiceNoBackOrders, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_InvoiceB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_InvoiceNoBackOrdersB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_Quote, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_QuoteB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_Order, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_OrderNoBackOrders, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_OrderB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_OrderNoBackOrdersB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_PackSlip, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_PackSlipB4Print, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
+        [FormField(FormTemplateType.ItemPreprinted_Invoice_UK, "Total Qty/Units", "Invoice", StyleKey = "DefaultStyle", BindingStringFormat = "0.##;(0.##)", HorizontalContentAlignment = HorizontalAlignment.Right)]
         public decimal? TotalQty_Units
         {
             get
@@ -171,7 +171,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Item
         {
             get
             {
-                if (tempTerm.PaymentType != TermsPaymentType.CashOnDelivery)
+                if (tempTerm == null || tempTerm.PaymentType != TermsPaymentType.CashOnDelivery)
                 {
                     return String.Empty;
                 }
@@ -199,7 +199,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Item
         {
             get
             {
-                if (tempTerm.PaymentType != TermsPaymentType.PrePaid)
+                if (tempTerm == null || tempTerm.PaymentType != TermsPaymentType.PrePaid)
                 {
                     return String.Empty;
                 }
