@@ -39,7 +39,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll
                 if (ReportData.PayrollCategory.CategoryTypeId == (int) PayrollCategoryType.Deductions &&
                     ReportData.PayrollCategory.CalculationBasis == (int) DeductionCalculationBasis.FlatAmount)
                 {
-                    return string.Format("{0:C}", ReportData.Amount.Value * -1);
+                    return ReportData.Amount.HasValue
+                               ? string.Format("{0:C}", ReportData.Amount.Value * -1)
+                               : string.Empty;
                 }
                 if (ReportData.PayrollCategory.CategoryTypeId == (int) PayrollCategoryType.Wages ||
                      ReportData.PayrollCategory.CategoryTypeId == (int)PayrollCategoryType.Entitlements)
