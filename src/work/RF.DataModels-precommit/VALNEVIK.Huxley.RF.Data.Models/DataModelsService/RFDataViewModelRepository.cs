@@ -330,7 +330,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             var viewModels = new List<RFGeneralLedgerDetailDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IAccountsReportsService>(false).GetGeneralLedgerDetail(
+            var reportService = ((IUIContext)ApplicationContext).CreateService<IAccountsReportsService>(false)?.GetGeneralLedgerDetail(
                     DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), 
                     DateUtility.ToKind(toDate, DateTimeKind.Unspecified), 
                     option,
@@ -350,6 +350,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             ThrowIfNotInitialised();
 
             var reportService = ((IUIContext)ApplicationContext).CreateService<IAccountsReportsService>(false);
+            if (reportService == null)
+            {
+                return null;
+            }
             var data = reportService.GetProfitAndLossAccrual(DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), DateUtility.ToKind(toDate, DateTimeKind.Unspecified), option);
 
             return new RFProfitAndLossAccrualCompositeDataModel(data);
