@@ -49,17 +49,17 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
 
         public string Address
         {
-            get { return ToDoListOrders.Address.Address; }
+            get { return ToDoListOrders.Address == null ? null : ToDoListOrders.Address.Address; }
         }
 
         public string Phone
         {
-            get { return ToDoListOrders.Address.Phone1; }
+            get { return ToDoListOrders.Address == null ? null : ToDoListOrders.Address.Phone1; }
         }
 
         public string Contact
         {
-            get { return ToDoListOrders.Address.ContactName; }
+            get { return ToDoListOrders.Address == null ? null : ToDoListOrders.Address.ContactName; }
         }
 
         public decimal OriginalAmount
