@@ -29,7 +29,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders
         [FormField(FormTemplateType.ExistingItemPurchaseQuote, "COD", "Purchase Order", StyleKey = "DefaultStyle", FieldHeight = 50, FieldWidth = 34)]        
         public string COD
         {
-            get { return TempTerm.PaymentType == TermsPaymentType.CashOnDelivery ? RFLocalisationUtil.GetRFLocalisedText("Form_ItemPrePrintedInvoice_Prepaid_COD") : string.Empty; }
+            get { return TempTerm?.PaymentType == TermsPaymentType.CashOnDelivery ? RFLocalisationUtil.GetRFLocalisedText("Form_ItemPrePrintedInvoice_Prepaid_COD") : string.Empty; }
         }
 
         [FormField(FormTemplateType.NewItemPurchaseOrder, "Prepaid", "Purchase Order", StyleKey = "DefaultStyle", FieldHeight = 50, FieldWidth = 64)]
@@ -38,7 +38,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.PurchaseOrders
         [FormField(FormTemplateType.ExistingItemPurchaseQuote, "Prepaid", "Purchase Order", StyleKey = "DefaultStyle", FieldHeight = 50, FieldWidth = 60)]      
         public string Prepaid
         {
-            get { return TempTerm.PaymentType == TermsPaymentType.Prepaid ? RFLocalisationUtil.GetRFLocalisedText("Form_ItemPrePrintedInvoice_Prepaid_COD") : string.Empty; }
+            get { return TempTerm?.PaymentType == TermsPaymentType.Prepaid ? RFLocalisationUtil.GetRFLocalisedText("Form_ItemPrePrintedInvoice_Prepaid_COD") : string.Empty; }
         }
 
         [FormTable(FormTemplateType.NewItemPurchaseOrder, "Purchase Order Table", "Purchase Order", Width = 677, Height = 313)]
