@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using VALNEVIK.Huxley.API.Core.Validation;
+using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
+using VALNEVIK.Huxley.UI.API.Base;
 using Xunit;
 
 namespace VALNEVIK.Huxley.RF.Data.Models.Tests
@@ -90,6 +92,20 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Null(DateValidation.Instance.Validate(DateRestrictionType.PurgedPeriodsIncludedEntirety, new DateTime(2000, 1, 15)).Message);
             Assert.Equal("The date is before the conversion date or the purge date.", DateValidation.Instance.Validate(DateRestrictionType.PreConversionPurge, new DateTime(2025, 6, 30)).Message);
             Assert.Equal("The date is before the conversion date or the purge date.", DateValidation.Instance.Validate(DateRestrictionType.PreConversionPurgeMonth_To, new DateTime(2025, 6, 30), false).Message);
+        }
+
+        [Theory]
+        [InlineData(true, "The date is before the conversion date or the purge date.")]
+        [InlineData(false, null)]
+        public void WithoutAConversionDateOnlyThePurgeDateRestrictsTheMonth(bool purged, string message)
+        {
+            var company = new SmallCompany();
+            company.Host.Context["AccountingProperties"] = InMemoryHost.Row<IUIAccountingProperties>(new { CurrentFiscalYear = 2027, LastFiscalMonth = 6, StartOfFinancialYear = new DateTime(2026, 7, 1) });
+            company.Host.Context["CompanySettings"] = InMemoryHost.Row<IUICompanySettings>(new { PurgeDate = purged ? new DateTime(2026, 1, 31) : (DateTime?)null });
+            company.Start();
+
+            Assert.Equal(purged ? new DateTime(2026, 1, 31) : (DateTime?)null, RFDataViewModelFactory.LastConvertOrPurgeDate);
+            Assert.Equal(message, DateValidation.Instance.Validate(DateRestrictionType.PreConversionPurgeMonth_To, new DateTime(2025, 12, 31), false).Message);
         }
     }
 }

@@ -43,6 +43,8 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(240.9m.ToString("C2"), invoice.Total);
             Assert.Equal(21.9m.ToString("C2"), invoice.Tax);
             Assert.Equal("Harbour Cafe" + Environment.NewLine + "3 Quay Rd", invoice.MailingAddress);
+            Assert.Equal("Harbour Cafe" + Environment.NewLine, invoice.Address2);
+            Assert.Equal(new[] { string.Empty, string.Empty }, new[] { invoice.COD, invoice.Prepaid });
             Assert.Equal(new[] { "BEAN1", "BEAN1", "FROTH" }, invoice.PrePrintedItemLines.Select(l => l.MyItemNo));
             Assert.Equal(89m.ToString("C2"), invoice.PrePrintedItemLines.Last().ExAmount);
             Assert.Equal(0.1d, invoice.InvoiceTaxLines.Single().TaxRate);

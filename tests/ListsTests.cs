@@ -74,6 +74,20 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
         }
 
         [Fact]
+        public void ToDoListShowsNoContactForACardWithoutAnAddress()
+        {
+            var company = new SmallCompany();
+            company.Host.Put(
+                InMemoryHost.Row<IRptToDoListExpiringDiscounts>(new { Id = 3, Card = Card("Bay Timber") }),
+                InMemoryHost.Row<IRptToDoListOrders>(new { Id = 4, Card = Card("Harbour Cafe"), EventType = (short)7 }));
+            company.Start();
+
+            var discount = RFDataViewModelFactory.GetToDoListExpiringDiscountsDataModels(AsOf).Single();
+            var order = RFDataViewModelFactory.GetToDoListOrdersDataModels(AsOf, (BusinessEventOfType)7).Single();
+            Assert.Equal(new string[6], new[] { discount.Address, discount.Phone, discount.Contact, order.Address, order.Phone, order.Contact });
+        }
+
+        [Fact]
         public void ListsAndSettingsComeFromTheCompany()
         {
             var company = new SmallCompany(multiCurrency: true);

@@ -39,6 +39,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(1100m.ToString("C2"), item.Total);
             Assert.Equal(100m.ToString("C2"), item.TaxSubtotal);
             Assert.Equal("Order", item.PurchaseType);
+            Assert.Equal(new[] { string.Empty, string.Empty }, new[] { item.COD, item.Prepaid });
             Assert.Equal(0.1d, item.TaxLines.Single().TaxRate);
 
             var service = FormDataModelFactory.GetServicePurchaseOrderDataModel(status, new[] { 22 }).Single();

@@ -39,6 +39,18 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(0m, reportable.Supplier.CurrentBalance);
         }
 
+        [Fact]
+        public void BillTransactionsOfOneBillFallInOneGroup()
+        {
+            var company = new SmallCompany();
+            company.Host.Put(
+                InMemoryHost.Row<IRptPurchaseBillTransactions>(new { Id = 1, BusEventId = 11, ParentBusinessEventId = 10, PurchaseNo = "00000010" }),
+                InMemoryHost.Row<IRptPurchaseBillTransactions>(new { Id = 2, BusEventId = 12, ParentBusinessEventId = 10, PurchaseNo = "00000010" }));
+            company.Start();
+
+            Assert.Single(RFDataViewModelFactory.GetPurchaseBillTransactionsViewModels(From, To, 0, null).GroupBy(t => t.BillTransactionsGroup));
+        }
+
         // Ageing detail groups a bill by the sign of its balance (0 owing, 1 credit, 2 settled), marks an overdue
         // due date with "*", and shows the bill's original amount without tax and freight.
         [Theory]

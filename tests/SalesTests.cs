@@ -46,6 +46,18 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal(200m, lastYear.AmountDifferent);
         }
 
+        [Fact]
+        public void InvoiceTransactionsOfOneInvoiceFallInOneGroup()
+        {
+            var company = new SmallCompany();
+            company.Host.Put(
+                InMemoryHost.Row<IRptSalesInvoiceTransactions>(new { Id = 1, BusEventId = 11, ParentBusinessEventId = 10, InvoiceNo = "00000010", Card = InMemoryHost.Row<IRptCardSummary>(), InvoiceAmount = SmallCompany.Amount(110m) }),
+                InMemoryHost.Row<IRptSalesInvoiceTransactions>(new { Id = 2, BusEventId = 12, ParentBusinessEventId = 10, InvoiceNo = "00000010", Card = InMemoryHost.Row<IRptCardSummary>(), InvoiceAmount = SmallCompany.Amount(110m) }));
+            company.Start();
+
+            Assert.Single(RFDataViewModelFactory.GetSalesInvoiceTransactionsViewModels(From, To, null).GroupBy(t => t.InvoiceTransactionsGroup));
+        }
+
         // A sale line shows its foreign amount only when the sale is in a foreign currency, and its Value when the foreign figure is missing.
         [Theory]
         [InlineData(null, null, 150)]

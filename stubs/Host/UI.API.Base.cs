@@ -93,7 +93,7 @@ namespace VALNEVIK.Huxley.UI.API.Base
 
     public interface IUIAccountingProperties
     {
-        DateTime ConvertDate { get; }
+        DateTime? ConvertDate { get; }
 
         int CurrentFiscalYear { get; }
 
