@@ -1,6 +1,0 @@
-namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
-{
-    public sealed partial class RFDataViewModelRepository
-    {
-    }
-}
