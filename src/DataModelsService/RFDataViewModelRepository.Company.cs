@@ -601,7 +601,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
           int ppsCurrentYear = DateUtility.GetPayrollYear(DateUtility.TodayForClient().ToKind(DateTimeKind.Unspecified));
 
-          IPayrollSettingsService PayrollSettingsService = (ApplicationContext as IUIContext).CreateService<IPayrollSettingsService>();
+          IPayrollSettingsService PayrollSettingsService = ApplicationContext.CreateService<IPayrollSettingsService>();
           if (PayrollSettingsService != null)
           {
             IPayrollSettings payrollSettings = PayrollSettingsService.GetPayrollSettings();

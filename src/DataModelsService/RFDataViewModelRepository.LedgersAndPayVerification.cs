@@ -242,7 +242,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
             ThrowIfNotInitialised();
 
-            var customValuesService = ((IUIContext)ApplicationContext).CreateService<ICustomValuesService>(false);
+            var customValuesService = ApplicationContext.CreateService<ICustomValuesService>(false);
             if (customValuesService != null)
             {
                 return new RFCustomValuesDataModel(customValuesService.GetCustomValues(listTypes));
@@ -267,7 +267,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             ThrowIfNotInitialised();
             var viewModels = new List<RFCustomerSaleDetailDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<ISalesReportsService>(false);
+            var reportService = ApplicationContext.CreateService<ISalesReportsService>(false);
 
             if (reportService != null)
             {
@@ -296,7 +296,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             ThrowIfNotInitialised();
             var viewModels = new List<RFSupplierLedgerDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IPurchasesReportsService>(false);
+            var reportService = ApplicationContext.CreateService<IPurchasesReportsService>(false);
 
             if (reportService != null)
             {
@@ -330,7 +330,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             var viewModels = new List<RFGeneralLedgerDetailDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IAccountsReportsService>(false)?.GetGeneralLedgerDetail(
+            var reportService = ApplicationContext.CreateService<IAccountsReportsService>(false)?.GetGeneralLedgerDetail(
                     DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), 
                     DateUtility.ToKind(toDate, DateTimeKind.Unspecified), 
                     option,
@@ -349,7 +349,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
             ThrowIfNotInitialised();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IAccountsReportsService>(false);
+            var reportService = ApplicationContext.CreateService<IAccountsReportsService>(false);
             if (reportService == null)
             {
                 return null;
@@ -371,7 +371,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
             ThrowIfNotInitialised();
             var viewModels = new List<RFEmployeeRegisterSummaryDataModel>();
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IPayrollReportsService>(false);
+            var reportService = ApplicationContext.CreateService<IPayrollReportsService>(false);
 
             if (reportService != null)
             {
@@ -396,7 +396,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             ThrowIfNotInitialised();
             var viewModels = new List<RFJobDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<IJobsReportsService>(false);
+            var reportService = ApplicationContext.CreateService<IJobsReportsService>(false);
             if (reportService != null)
             {
                 var dataJobList = reportService.GetJobList();
@@ -430,7 +430,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             ThrowIfNotInitialised();
             var viewModels = new List<RFCustomerLedgerDataModel>();
 
-            var reportService = ((IUIContext)ApplicationContext).CreateService<ISalesReportsService>(false);
+            var reportService = ApplicationContext.CreateService<ISalesReportsService>(false);
 
             if (reportService != null)
             {
