@@ -126,8 +126,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             var service = ApplicationContext.CreateService<ICustomReportService>();
             if (service == null)
                 return Enumerable.Empty<ICustomReport>();
-            var result = service.GetAllItems().OrderBy(r => r.ReportName);
-            return result;
+            return service.GetAllItems().OrderBy(r => r.ReportName);
         }
 
         public IEnumerable<ICustomReport> GetCustomReportsDetails()
@@ -137,8 +136,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
             var service = ApplicationContext.CreateService<ICustomReportService>();
             if (service == null)
                 return Enumerable.Empty<ICustomReport>();
-            var result = service.GetCustomReportsDetails().OrderBy(r => r.ReportName);
-            return result;
+            return service.GetCustomReportsDetails().OrderBy(r => r.ReportName);
         }
 
         public ICustomReport GetCustomReportByName(string reportName)

@@ -55,11 +55,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
                 {
                     dataModels.AddRange(itemsList.Select(item =>
                     {
-                        var result = new RFInventoryValueReconciliationDataModel(item,
+                        return new RFInventoryValueReconciliationDataModel(item,
                             RFDataViewModelFactory.PurgeDate.HasValue && DateValidation.PreDated(asOfDate,
                                 RFDataViewModelFactory.PurgeDate.Value, (short)RFDataViewModelFactory.LastFiscalMonth,
                                 (short)RFDataViewModelFactory.CurrentFinancialYear));
-                        return result;
                     }));
                 }
 			}
