@@ -436,22 +436,22 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public bool IsValidPurchaseOrder(int recordId)
         {
-            bool abool = PresentationService.IsValidPurchaseOrder(recordId);
-            if (!abool)
+            bool isValid = PresentationService.IsValidPurchaseOrder(recordId);
+            if (!isValid)
             {
                 this.DisplayWarningTransactionNotAvailable();
             }
-            return abool;
+            return isValid;
         }
 
         public bool IsValidPurchaseQuote(int recordId)
         {
-            bool abool = PresentationService.IsValidPurchaseQuote(recordId);
-            if (!abool)
+            bool isValid = PresentationService.IsValidPurchaseQuote(recordId);
+            if (!isValid)
             {
                 this.DisplayWarningTransactionNotAvailable();
             }
-            return abool;
+            return isValid;
         }
 
         public bool IsValidSaleOrder(int recordId)
