@@ -104,14 +104,14 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         {
             try
             {
-                Dictionary<int, IEnumerable<RFGstSummaryCashDataModel>> singleDict = new Dictionary<int, IEnumerable<RFGstSummaryCashDataModel>>();
+                Dictionary<int, IEnumerable<RFGstSummaryCashDataModel>> dataModelsByTaxCodeId = new Dictionary<int, IEnumerable<RFGstSummaryCashDataModel>>();
                 foreach (var taxCodeId in taxCodeIds)
                 {
-                    var yy = GetRFGstSummaryCashDataModels(fromDate.ToKind(), toDate.ToKind(), taxCodeId);
-                    singleDict.Add(taxCodeId, yy);
+                    var gstSummaryCashDataModels = GetRFGstSummaryCashDataModels(fromDate.ToKind(), toDate.ToKind(), taxCodeId);
+                    dataModelsByTaxCodeId.Add(taxCodeId, gstSummaryCashDataModels);
                 }
 
-                return singleDict;
+                return dataModelsByTaxCodeId;
             }
             catch 
             {
