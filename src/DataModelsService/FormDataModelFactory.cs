@@ -26,89 +26,89 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 {
     public static class FormDataModelFactory
     {
-        private static FormDataModelRepository _formDataModelFactory;
+        private static FormDataModelRepository _formDataModelRepository;
 
         public static bool UseMultiCurrency
         {
-            get{return _formDataModelFactory.UseMultiCurrency;}
+            get{return _formDataModelRepository.UseMultiCurrency;}
         }
 
         public static IProductProfile ProductProfile
         {
-            get{return _formDataModelFactory.ProductProfile;}
+            get{return _formDataModelRepository.ProductProfile;}
         }
 
         public static string CompanyPayeeNumber
         {
-            get{return _formDataModelFactory.CompanyPayeeNumber;}
+            get{return _formDataModelRepository.CompanyPayeeNumber;}
         }
 
         public static void Initilaise(IRFServiceContext companyDb)
         {
-            _formDataModelFactory = new FormDataModelRepository(companyDb);
+            _formDataModelRepository = new FormDataModelRepository(companyDb);
         }
 
         public static bool IsValid
         {
-            get{return _formDataModelFactory != null && _formDataModelFactory.HasInitialised;}
+            get{return _formDataModelRepository != null && _formDataModelRepository.HasInitialised;}
         }
 
         public static void Clean()
         {
-            _formDataModelFactory.Clean();
-            _formDataModelFactory = null;
+            _formDataModelRepository.Clean();
+            _formDataModelRepository = null;
         }
 
         public static bool SaveCustomForm(string name,string description,int? formType,Stream filepath)
         {
-            _formDataModelFactory.SaveCustomForm(name, description, formType, filepath);
+            _formDataModelRepository.SaveCustomForm(name, description, formType, filepath);
             return true;
         }
 
         public static bool RemoveCustomForm(string formName, int? formType)
         {
-            _formDataModelFactory.RemoveCustomForm(formName, formType);
+            _formDataModelRepository.RemoveCustomForm(formName, formType);
             return true;
         }
 
         public static void CheckAndResetCompanyDefaultForms(Enums.CompanyDefaultFormType companyDefaultFormType, string formName, string defaultFormName)
         {
-            _formDataModelFactory.CheckAndResetCompanyDefaultForms(companyDefaultFormType, formName, defaultFormName);
+            _formDataModelRepository.CheckAndResetCompanyDefaultForms(companyDefaultFormType, formName, defaultFormName);
         }
 
         public static void CheckAndDeleteUserPropertyDefaultForms(string userPropertyName, string formName)
         {
-            _formDataModelFactory.CheckAndDeleteUserPropertyDefaultForms(userPropertyName, formName);
+            _formDataModelRepository.CheckAndDeleteUserPropertyDefaultForms(userPropertyName, formName);
         }
 
         public static void CheckAndResetCustomerSellingDetailsPrintedForms(string formName)
         {
-            _formDataModelFactory.CheckAndResetCustomerSellingDetailsPrintedForms(formName);
+            _formDataModelRepository.CheckAndResetCustomerSellingDetailsPrintedForms(formName);
         }
 
         public static IEnumerable<ICustomForm> GetCustomFormsByCategory(IEnumerable<int?> formCategories)
         {
-            return _formDataModelFactory.GetCustomFormsByCategory(formCategories);
+            return _formDataModelRepository.GetCustomFormsByCategory(formCategories);
         }
 
         public static IEnumerable<ICustomForm> GetCustomFormsByCategory(int? formCategory)
         {
-            return _formDataModelFactory.GetCustomFormsByCategory(formCategory);
+            return _formDataModelRepository.GetCustomFormsByCategory(formCategory);
         }
 
         public static IEnumerable<ICustomForm> GetAllCustomForms()
         {
-            return _formDataModelFactory.GetAllCustomFormDefinitions();
+            return _formDataModelRepository.GetAllCustomFormDefinitions();
         }
 
         public static IEnumerable<ICustomForm> GetCustomFormsByType(int? formType)
         {
-            return _formDataModelFactory.GetCustomFormsByType(formType);
+            return _formDataModelRepository.GetCustomFormsByType(formType);
         }
 
         public static ICustomForm GetCustomFormByNameAndType(string formName, int? formType)
         {
-            return _formDataModelFactory.GetCustomFormByNameAndType(formName, formType);
+            return _formDataModelRepository.GetCustomFormByNameAndType(formName, formType);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// <param name="ids">Employee IDS</param>
         public static IEnumerable<FormPaymentSummaryDataModel> GetPaymentSummaryDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetPaymentSummaryDataModel(ids);
+            return _formDataModelRepository.GetPaymentSummaryDataModel(ids);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// <param name="ids">Employee IDS</param>
         public static IEnumerable<FormPaymentSummaryEtpDataModel> GetPaymentSummaryEtpDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetPaymentSummaryEtpDataModel(ids);
+            return _formDataModelRepository.GetPaymentSummaryEtpDataModel(ids);
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// <param name="ids">Employee IDS</param>
         public static IEnumerable<FormPaySlipSummaryDataModel> GetPaySlipSummaryDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetPaySlipSummaryDataModel(ids);
+            return _formDataModelRepository.GetPaySlipSummaryDataModel(ids);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// <param name="ids">Receipts IDS</param>
         public static IEnumerable<FormReceiptsDataModel> GetReceiptsDataModal(int[] ids)
         {
-            return _formDataModelFactory.GetReceiptsDataModal(ids);
+            return _formDataModelRepository.GetReceiptsDataModal(ids);
         }
 
         /// <summary>
@@ -152,235 +152,235 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
         /// </summary>
         public static FormReceiptsDataModel GetReceiptsDummyDataModel()
         {
-            return _formDataModelFactory.GetReceiptsDummyDataModel();
+            return _formDataModelRepository.GetReceiptsDummyDataModel();
         }
 
         public static IEnumerable<FormStatementInvoiceDataModel> GetStatementsInvoiceDataModel(int[] ids, DateTime stmtDate, bool UptoStmtDate, bool IncludeZeroBalance, bool AddFinanceChrge, bool ShowPaymentDetails)
         {
-            return _formDataModelFactory.GetStatementsInvoiceDataModel(ids, stmtDate, UptoStmtDate, IncludeZeroBalance, AddFinanceChrge, ShowPaymentDetails);
+            return _formDataModelRepository.GetStatementsInvoiceDataModel(ids, stmtDate, UptoStmtDate, IncludeZeroBalance, AddFinanceChrge, ShowPaymentDetails);
         }
 
         public static FormStatementInvoiceDataModel GetStatementsInvoiceDummayDataModel()
         {
-            return _formDataModelFactory.GetStatementsInvoiceDummyDataModel();
+            return _formDataModelRepository.GetStatementsInvoiceDummyDataModel();
         }
 
 
         public static IEnumerable<FormStatementActivityDataModel> GetStatementsActivityDataModel(int[] ids, DateTime fromDate, DateTime stmtDate, bool UptoStmtDate, bool IncludeZeroBalance, bool AddFinanceChrge)
         {
-            return _formDataModelFactory.GetStatementsActivityDataModel(ids, fromDate, stmtDate, UptoStmtDate, IncludeZeroBalance, AddFinanceChrge);
+            return _formDataModelRepository.GetStatementsActivityDataModel(ids, fromDate, stmtDate, UptoStmtDate, IncludeZeroBalance, AddFinanceChrge);
         }
 
         public static FormStatementActivityDataModel GetStatementsActivityDummyDataModel()
         {
-            return _formDataModelFactory.GetStatementsActivityDummyDataModel();
+            return _formDataModelRepository.GetStatementsActivityDummyDataModel();
         }
 
         public static IEnumerable<FormMailingLabelDataModel> GetMailingLabelSummaryDM(int[] ids)
         {
-            return _formDataModelFactory.GetMailingLabelSummaryDM(ids);
+            return _formDataModelRepository.GetMailingLabelSummaryDM(ids);
         }
 
         public static FormMailingLabelDataModel GetMailingLabelSummaryDummyDM()
         {
-            return _formDataModelFactory.GetMailingLabelSummaryDummyDM();
+            return _formDataModelRepository.GetMailingLabelSummaryDummyDM();
         }
 
         #region FormCheque
 
         public static FormChequePayableDataModel GetChequePayableDummy()
         {
-            return _formDataModelFactory.GetChequePayableDummy();
+            return _formDataModelRepository.GetChequePayableDummy();
         }
 
         public static IEnumerable<FormChequePayableDataModel> GetChequePayableDetails(int[] ids)
         {
-            return _formDataModelFactory.GetChequePayableDetails(ids);
+            return _formDataModelRepository.GetChequePayableDetails(ids);
         }
 
         public static IEnumerable<FormChequePayChequeDataModel> GetChequePayChequeDetails(int[] ids)
         {
-            return _formDataModelFactory.GetChequePayChequeDetails(ids);
+            return _formDataModelRepository.GetChequePayChequeDetails(ids);
         }
 
         public static FormChequePayChequeDataModel GetChequePayChequeDummy()
         {
-            return _formDataModelFactory.GetChequePayChequeDummy();
+            return _formDataModelRepository.GetChequePayChequeDummy();
         }
 
         public static IEnumerable<FormChequeRegularDataModel> GetChequeRegularDetails(int[] ids)
         {
-            return _formDataModelFactory.GetChequeRegularDetails(ids);
+            return _formDataModelRepository.GetChequeRegularDetails(ids);
         }
 
         public static FormChequeRegularDataModel GetChequeRegularDummy()
         {
-            return _formDataModelFactory.GetChequeRegularDummy();
+            return _formDataModelRepository.GetChequeRegularDummy();
         }
 
         public static IEnumerable<FormChequeRefundDataModel> GetChequeRefundDetails(int[] ids)
         {
-            return _formDataModelFactory.GetChequeRefundDetails(ids);
+            return _formDataModelRepository.GetChequeRefundDetails(ids);
         }
 
         public static FormChequeRefundDataModel GetChequeRefundDummy()
         {
-            return _formDataModelFactory.GetChequeRefundDummy();
+            return _formDataModelRepository.GetChequeRefundDummy();
         }
 
         public static IEnumerable<FormChequeDataModel> GetChequeDetails(int[] ids)
         {
-            return _formDataModelFactory.GetChequeDetails(ids);
+            return _formDataModelRepository.GetChequeDetails(ids);
         }
 
         public static FormChequeDataModel GetChequeDummy()
         {
-            return _formDataModelFactory.GetChequeDummy();
+            return _formDataModelRepository.GetChequeDummy();
         }
         #endregion
         #region RemittanceAdvice
         public static IEnumerable<FormRemittanceAdviceDataModel> GetRemittanceAdvicePayBillsDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetRemittanceAdvicePayBillsDataModel(ids);
+            return _formDataModelRepository.GetRemittanceAdvicePayBillsDataModel(ids);
         }
 
         public static FormRemittanceAdviceDataModel GetRemittanceAdvicePayBillsDummyDataModel()
         {
-            return _formDataModelFactory.GetRemittanceAdvicePayBillsDummyDataModel();
+            return _formDataModelRepository.GetRemittanceAdvicePayBillsDummyDataModel();
         }
 
         public static IEnumerable<FormRemittanceAdviceDataModel> GetRemittanceAdviceSpendMoneyDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetRemittanceAdviceSpendMoneyDataModel(ids);
+            return _formDataModelRepository.GetRemittanceAdviceSpendMoneyDataModel(ids);
         }
 
         public static FormRemittanceAdviceDataModel GetRemittanceAdviceSpendMoneyDummyDataModel()
         {
-            return _formDataModelFactory.GetRemittanceAdviceSpendMoneyDummyDataModel();
+            return _formDataModelRepository.GetRemittanceAdviceSpendMoneyDummyDataModel();
         }
 
         public static IEnumerable<FormRemittanceAdviceDataModel> GetRemittanceAdviceCreditRefundsDataModel(int[] ids)
         {
-            return _formDataModelFactory.GetRemittanceAdviceCreditRefundsDataModel(ids);
+            return _formDataModelRepository.GetRemittanceAdviceCreditRefundsDataModel(ids);
         }
 
         public static FormRemittanceAdviceDataModel GetRemittanceAdviceCreditRefundsDummyDataModel()
         {
-            return _formDataModelFactory.GetRemittanceAdviceCreditRefundsDummyDataModel();
+            return _formDataModelRepository.GetRemittanceAdviceCreditRefundsDummyDataModel();
         }
         #endregion
         #region Purchase Orders
         public static IEnumerable<FormServicePurchaseOrderDataModel> GetServicePurchaseOrderDataModel(FormPurchaseStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetServicePurchaseOrderDataModel(type, ids);
+            return _formDataModelRepository.GetServicePurchaseOrderDataModel(type, ids);
         }
         public static FormServicePurchaseOrderDataModel GetServicePurchaseOrderDummyDataModel()
         {
-            return _formDataModelFactory.GetServicePurchaseOrderDummyDataModel();
+            return _formDataModelRepository.GetServicePurchaseOrderDummyDataModel();
         }
 
         public static IEnumerable<FormItemPurchaseOrderDataModel> GetPurchaseOrderItemDataModel(FormPurchaseStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetPurchaseOrderItemDataModel(type, ids);
+            return _formDataModelRepository.GetPurchaseOrderItemDataModel(type, ids);
         }
         public static FormItemPurchaseOrderDataModel GetPurchaseOrderItemDummyDataModel()
         {
-            return _formDataModelFactory.GetPurchaseOrderItemDummyDataModel();
+            return _formDataModelRepository.GetPurchaseOrderItemDummyDataModel();
         }
 
         public static IEnumerable<FormProfessionalPurchaseOrderDataModel> GetProfessionalPurchaseOrderDataModel(FormPurchaseStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetProfessionalPurchaseOrderDataModel(type, ids);
+            return _formDataModelRepository.GetProfessionalPurchaseOrderDataModel(type, ids);
         }
         public static FormProfessionalPurchaseOrderDataModel GetProfessionalPurchaseOrderDummyDataModel()
         {
-            return _formDataModelFactory.GetProfessionalPurchaseOrderDummyDataModel();
+            return _formDataModelRepository.GetProfessionalPurchaseOrderDummyDataModel();
         }
         public static PurchaseOrderFormType GetPurchaseOrderType(FormPurchaseStatus status)
         {
-            return _formDataModelFactory.GetPurchaseOrderType(status);
+            return _formDataModelRepository.GetPurchaseOrderType(status);
         }
         #endregion
         #region Invoices
         public static IEnumerable<FormItemInvoiceDataModel> GetItemPackingSlipInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetItemPackingSlipInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetItemPackingSlipInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormItemInvoiceDataModel> GetItemLabelInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetItemLabelInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetItemLabelInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormItemInvoiceDataModel> GetPaymentOptionsDataModel(FormInvoiceStatus type, int[] ids, FormTemplateDefinition templateType, bool isElectronicPaymentsEnabled)
         {
-            return _formDataModelFactory.GetPaymentOptionsDataModel(type, ids, templateType, isElectronicPaymentsEnabled);
+            return _formDataModelRepository.GetPaymentOptionsDataModel(type, ids, templateType, isElectronicPaymentsEnabled);
         }
         public static FormItemInvoiceDataModel GetItemInvoiceDummyDataModel()
         {
-            return _formDataModelFactory.GetItemInvoiceDummyDataModel();
+            return _formDataModelRepository.GetItemInvoiceDummyDataModel();
         }
 
         public static IEnumerable<FormProfessionalInvoiceDataModel> GetProfessionalInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetProfessionalInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetProfessionalInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormProfessionalInvoiceDataModel> GetProfessionalPackingSlipInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetProfessionalPackingSlipInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetProfessionalPackingSlipInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormProfessionalInvoiceDataModel> GetProfessionalLabelInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetProfessionalLabelInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetProfessionalLabelInvoiceDataModel(type, ids);
         }
         public static FormProfessionalInvoiceDataModel GetProfessionalInvoiceDummyDataModel()
         {
-            return _formDataModelFactory.GetProfessionalInvoiceDummyDataModel();
+            return _formDataModelRepository.GetProfessionalInvoiceDummyDataModel();
         }
 
         public static IEnumerable<FormServiceInvoiceDataModel> GetServicePackingSlipInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetServicePackingSlipInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetServicePackingSlipInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormServiceInvoiceDataModel> GetServiceLabelInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetServiceLabelInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetServiceLabelInvoiceDataModel(type, ids);
         }
         public static FormServiceInvoiceDataModel GetServiceInvoiceDummyDataModel()
         {
-            return _formDataModelFactory.GetServiceInvoiceDummyDataModel();
+            return _formDataModelRepository.GetServiceInvoiceDummyDataModel();
         }
 
         public static IEnumerable<FormTimeBillingInvoiceDataModel> GetTimeBillingInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetTimeBillingInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetTimeBillingInvoiceDataModel(type, ids);
         }
         public static IEnumerable<FormTimeBillingInvoiceDataModel> GetTimeBillingLabelInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetTimeBillingLabelInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetTimeBillingLabelInvoiceDataModel(type, ids);
         }
         public static FormTimeBillingInvoiceDataModel GetTimeBillingInvoiceDummyDataModel()
         {
-            return _formDataModelFactory.GetTimeBillingInvoiceDummyDataModel();
+            return _formDataModelRepository.GetTimeBillingInvoiceDummyDataModel();
         }
         #endregion
 
         public static FormNZ_GstDataModel GetNZGstReturn(RFDataParameterCollection formParams)
         {
-            return _formDataModelFactory.GetNZGstReturn(formParams);
+            return _formDataModelRepository.GetNZGstReturn(formParams);
         }
 
         public static void GetFormCategoryAndSubCategory(FormTemplateType formTemplate, out int? category, out int? subCategory)
         {
-            _formDataModelFactory.GetFormCategoryAndSubCategory(formTemplate, out category, out subCategory);
+            _formDataModelRepository.GetFormCategoryAndSubCategory(formTemplate, out category, out subCategory);
         }
 
         public static IEnumerable<FormItemInvoiceDataModel> GetItemInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetItemInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetItemInvoiceDataModel(type, ids);
         }
 
         public static IEnumerable<FormServiceInvoiceDataModel> GetServiceInvoiceDataModel(FormInvoiceStatus type, int[] ids)
         {
-            return _formDataModelFactory.GetServiceInvoiceDataModel(type, ids);
+            return _formDataModelRepository.GetServiceInvoiceDataModel(type, ids);
         }
     }
 }
