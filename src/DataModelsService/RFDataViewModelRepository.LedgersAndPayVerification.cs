@@ -300,12 +300,12 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             if (reportService != null)
             {
-                var dataCustomerSaleDetail = reportService.GetSupplierLedger(DateUtility.ToKind(fromDate, DateTimeKind.Unspecified),
+                var dataSupplierLedger = reportService.GetSupplierLedger(DateUtility.ToKind(fromDate, DateTimeKind.Unspecified),
                     DateUtility.ToKind(toDate, DateTimeKind.Unspecified));
 
-                if (dataCustomerSaleDetail != null)
+                if (dataSupplierLedger != null)
                 {
-                    viewModels.AddRange(dataCustomerSaleDetail.Select(trans => new RFSupplierLedgerDataModel(trans)));
+                    viewModels.AddRange(dataSupplierLedger.Select(trans => new RFSupplierLedgerDataModel(trans)));
                 }
             }
 
@@ -330,14 +330,14 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             var viewModels = new List<RFGeneralLedgerDetailDataModel>();
 
-            var reportService = ApplicationContext.CreateService<IAccountsReportsService>(false)?.GetGeneralLedgerDetail(
+            var ledgerDetails = ApplicationContext.CreateService<IAccountsReportsService>(false)?.GetGeneralLedgerDetail(
                     DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), 
                     DateUtility.ToKind(toDate, DateTimeKind.Unspecified), 
                     option,
                     filterProperties);
-            if (reportService != null)
+            if (ledgerDetails != null)
             {
-                viewModels.AddRange(reportService.Select(item => new RFGeneralLedgerDetailDataModel(item)));
+                viewModels.AddRange(ledgerDetails.Select(item => new RFGeneralLedgerDetailDataModel(item)));
             }
 
             return viewModels;
@@ -375,10 +375,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
             if (reportService != null)
             {
-                var dataCustomers = reportService.GetRegisterSummary(DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), DateUtility.ToKind(toDate, DateTimeKind.Unspecified));
-                if (dataCustomers != null)
+                var dataRegisterSummaries = reportService.GetRegisterSummary(DateUtility.ToKind(fromDate, DateTimeKind.Unspecified), DateUtility.ToKind(toDate, DateTimeKind.Unspecified));
+                if (dataRegisterSummaries != null)
                 {
-                    viewModels.AddRange(dataCustomers.Select(registerSummary => new RFEmployeeRegisterSummaryDataModel(registerSummary)));
+                    viewModels.AddRange(dataRegisterSummaries.Select(registerSummary => new RFEmployeeRegisterSummaryDataModel(registerSummary)));
                 }
             }
 
