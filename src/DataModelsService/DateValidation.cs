@@ -332,14 +332,14 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public static void PreConversionPurgeFinancialYearValidate(DateTime dateValue, DateTime? conversionDate, DateTime? purgeDate, DateTime currentFinancialYearStartDate, short lastFinancialMonth, short currentFinancialYear, DateValidation.ValidationResult ret)
         {
-            bool flag = true;
+            bool isValid = true;
             if (conversionDate.HasValue)
-                flag = !PreDated(dateValue, conversionDate.Value, lastFinancialMonth, currentFinancialYear);
-            if (flag && purgeDate.HasValue)
-                flag = !PreDated(dateValue, purgeDate.Value, lastFinancialMonth, currentFinancialYear);
-            if (flag)
-                flag = !PreDated(dateValue, currentFinancialYearStartDate, lastFinancialMonth, currentFinancialYear);
-            if (!flag)
+                isValid = !PreDated(dateValue, conversionDate.Value, lastFinancialMonth, currentFinancialYear);
+            if (isValid && purgeDate.HasValue)
+                isValid = !PreDated(dateValue, purgeDate.Value, lastFinancialMonth, currentFinancialYear);
+            if (isValid)
+                isValid = !PreDated(dateValue, currentFinancialYearStartDate, lastFinancialMonth, currentFinancialYear);
+            if (!isValid)
             {
                 ret.SetErrorInfo(RFStrings.ErrMsg_PreConversionPurgeFinancialYear);
             }
@@ -391,7 +391,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
 
         public bool IsBeforePurgeDate(DateTime dateValue, bool isFromDate)
         {
-            bool flag = false;
+            bool isBefore = false;
             DateTime? purgeDate = RFDataViewModelFactory.PurgeDate;
             if (purgeDate.HasValue)
             {
@@ -399,12 +399,12 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModelsService
                 if (PreDated(dateValue, purgeDate.Value, (short)RFDataViewModelFactory.LastFiscalMonth, (short)RFDataViewModelFactory.CurrentFinancialYear))
                 {
                     if (isFromDate)
-                        flag = !DateUtility.IsFirstDayInMonth(dateValue) && dateValue < RFDataViewModelFactory.PurgeDate.Value;
+                        isBefore = !DateUtility.IsFirstDayInMonth(dateValue) && dateValue < RFDataViewModelFactory.PurgeDate.Value;
                     else
-                        flag = !DateUtility.IsLastDayInMonth(dateValue) && dateValue < RFDataViewModelFactory.PurgeDate.Value;
+                        isBefore = !DateUtility.IsLastDayInMonth(dateValue) && dateValue < RFDataViewModelFactory.PurgeDate.Value;
                 }
             }
-            return flag;
+            return isBefore;
         }
 
         public static DateValidation Instance
