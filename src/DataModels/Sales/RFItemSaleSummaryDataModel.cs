@@ -198,7 +198,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
         {
             get
             {
-                return ((IRptItemSaleSummary)this.SaleSummary).ItemId;
+                return this.SaleSummary.ItemId;
             }
         }
 
@@ -208,7 +208,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 return this._item
                        ?? (this._item =
-                           new RFItemSummaryDataModel(((IRptItemSaleSummary)this.SaleSummary).Item));
+                           new RFItemSummaryDataModel(this.SaleSummary.Item));
             }
         }
 
@@ -216,7 +216,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
         {
             get
             {
-                return ((IRptItemSaleSummary)this.SaleSummary).LocationId;
+                return this.SaleSummary.LocationId;
             }
         }
 
@@ -229,7 +229,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 return this._location
                        ?? (this._location =
-                           new RFLocationDataModel(((IRptItemSaleSummary)this.SaleSummary).Location));
+                           new RFLocationDataModel(this.SaleSummary.Location));
             }
         }
 
