@@ -68,7 +68,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 return this._location ?? (this._location = this.SaleLine.Location != null
                                                                ? new RFLocationDataModel(
-                                                                     (IRptLocation)this.SaleLine.Location)
+                                                                     this.SaleLine.Location)
                                                                : null);
             }
         }
