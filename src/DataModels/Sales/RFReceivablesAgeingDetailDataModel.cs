@@ -198,10 +198,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 if (AgeingDetail.AgeingDetailInvoiceLines.BalanceDue.Value <= 0)
                     return string.Empty;
-                var formattedDueDate = AgeingDetail.AgeingDetailInvoiceLines.DueDate.Date < AgeingDetail.OverdueDate.Date
+                return AgeingDetail.AgeingDetailInvoiceLines.DueDate.Date < AgeingDetail.OverdueDate.Date
                         ? AgeingDetail.AgeingDetailInvoiceLines.DueDate.ToShortDateString() + " *"
                         : AgeingDetail.AgeingDetailInvoiceLines.DueDate.ToShortDateString();
-                return formattedDueDate;
             }
         }
 
