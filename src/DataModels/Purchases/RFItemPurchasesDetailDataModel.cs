@@ -204,8 +204,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Purchases
                 }
                 else
                 {
-                    var searchString = Environment.NewLine;
-                    var splittedString = Regex.Split(_purchaseDetail.ShipToAddress, searchString);
+                    var splittedString = Regex.Split(_purchaseDetail.ShipToAddress, Environment.NewLine);
                     bool isFirst = true;
                     var sb = new StringBuilder();
                     foreach (var s in splittedString)
