@@ -1,4 +1,5 @@
 using System.Windows;
+using VALNEVIK.Huxley.API.Enums;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Payroll;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 
@@ -79,7 +80,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Payroll
 
 		public Visibility HoursVisibility => (DataModel.PayrollCategory.CategoryId == (int)PayrollCategorySummaryType.Entitlements) ? Visibility.Visible :  Visibility.Collapsed;
 
-		public string HoursText => (DataModel.PayrollCategory.CategoryId == (int)PayrollCategorySummaryType.Entitlements || (DataModel.PayrollCategory.CategoryId == (int)PayrollCategorySummaryType.Wages && DataModel.PayrollCategory.WageTypeId == 1)) ? "Hours" : null;
+		public string HoursText => (DataModel.PayrollCategory.CategoryId == (int)PayrollCategorySummaryType.Entitlements || (DataModel.PayrollCategory.CategoryId == (int)PayrollCategorySummaryType.Wages && DataModel.PayrollCategory.WageTypeId == (int)WageType.Hourly)) ? "Hours" : null;
 
 		public decimal? Period1Hours => !string.IsNullOrEmpty(HoursText) ? DataModel.Period1Hours : null;
 		public decimal? Period2Hours => !string.IsNullOrEmpty(HoursText) ? DataModel.Period2Hours : null;
