@@ -151,7 +151,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Banking
             get { return _rptBankRegister.WindowId; }
         }
 
-        private String Only1stList(String text)
+        private String OnlyFirstLine(String text)
         {
             if (text == null)
                 return null;
