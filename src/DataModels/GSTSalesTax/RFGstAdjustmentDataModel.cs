@@ -8,7 +8,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
     /// <summary>
     /// GST Adjustment data model.
     /// </summary>
-    /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
     public class RFGstAdjustmentDataModel : RFDataModel, IRptGSTAdjustment
     {
         private IRptGSTAdjustment RptGSTAdjustment;
@@ -18,7 +17,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         /// <summary>
         /// Initializes a new instance of the RFGstAdjustmentDataModel class.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public RFGstAdjustmentDataModel()
             : this( null )
         {
@@ -28,7 +26,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         /// Initializes a new instance of the RFGstAdjustmentDataModel class.
         /// </summary>
         /// <param name="rptGSTAdjustment">Report GST Adjustment.</param>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public RFGstAdjustmentDataModel( IRptGSTAdjustment rptGSTAdjustment )
         {
             RptGSTAdjustment = rptGSTAdjustment;
@@ -41,37 +38,31 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         /// <summary>
         /// Gets the ID of this object.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public override int Id { get { return RptGSTAdjustment.Id; } }
 
         /// <summary>
         /// Gets TaxPaid total for selected tax code as per calculation based on GST details.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal TaxPaidCalculated { get { return RptGSTAdjustment.TaxPaidCalculated; } }
 
         /// <summary>
         /// Gets the difference between the sum of taxpaid total of all lines, and the amount claimed in the BAS return (calculation).
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal? GSTPaidDifference { get { return RptGSTAdjustment.GSTPaidDifference; } }
 
         /// <summary>
         /// Gets TaxCollected total per calculation based on GST details. 
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal TaxCollectedCalculated { get { return RptGSTAdjustment.TaxCollectedCalculated; } }
 
         /// <summary>
         /// Gets the difference between the sum of taxcollected total of all lines, and the amount claimed in the BAS return (calculation).
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal? GSTCollectedDifference { get { return RptGSTAdjustment.GSTCollectedDifference; } }
 
         /// <summary>
         /// GST report detail.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public IRptGSTDetail GSTDetail { get { return RptGSTAdjustment.GSTDetail; } }
 
         #endregion
@@ -81,37 +72,31 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         /// <summary>
         /// GST numeric report ID.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public string IDNumber { get { return RptGSTAdjustment.GSTDetail.IDNumber; } }
 
         /// <summary>
         /// GST report date.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public DateTime Date { get { return RptGSTAdjustment.GSTDetail.Date; } }
 
         /// <summary>
         /// Tax collected.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal TaxCollected { get { return RptGSTAdjustment.GSTDetail.TaxCollected.HasValue ? RptGSTAdjustment.GSTDetail.TaxCollected.Value : decimal.Zero; } }
 
         /// <summary>
         /// Tax paid.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal TaxPaid { get { return RptGSTAdjustment.GSTDetail.TaxPaid.HasValue ? RptGSTAdjustment.GSTDetail.TaxPaid.Value : decimal.Zero; } }
 
         /// <summary>
         /// Purchase value.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal PurchaseValue { get { return RptGSTAdjustment.GSTDetail.PurchaseValue.HasValue ? RptGSTAdjustment.GSTDetail.PurchaseValue.Value : decimal.Zero; } }
 
         /// <summary>
         /// Sale value.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal SaleValue { get { return RptGSTAdjustment.GSTDetail.SaleValue.HasValue ? RptGSTAdjustment.GSTDetail.SaleValue.Value : decimal.Zero; } }
 
         #endregion
@@ -121,44 +106,37 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
         /// <summary>
         /// Tax ID.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public int TaxId { get { return RptGSTAdjustment.GSTDetail.TaxId; } }
 
         /// <summary>
         /// Tax code.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public string TaxCode { get { return RptGSTAdjustment.GSTDetail.TaxCode; } }
 
         /// <summary>
         /// Tax description.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public string TaxDescription { get { return RptGSTAdjustment.GSTDetail.TaxDescription; } }
 
         /// <summary>
         /// Tax information.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public RptTaxInfo TaxInfo { get { return _TaxInfo ?? ( _TaxInfo = new RptTaxInfo( TaxId, TaxCode, TaxDescription, null ) ); } }
         private RptTaxInfo _TaxInfo;
 
         /// <summary>
         /// Tax amount.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal? TaxAmount { get { return RptGSTAdjustment.GSTDetail.TaxCollected == null && RptGSTAdjustment.GSTDetail.TaxPaid == null ? (decimal?)null : ( ( RptGSTAdjustment.GSTDetail.TaxCollected ?? decimal.Zero ) + ( RptGSTAdjustment.GSTDetail.TaxPaid ?? decimal.Zero ) ); } }
 
         /// <summary>
         /// Purchase value total with Tax Exclusive.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal? PurchaseValueExcludeTax { get { return RptGSTAdjustment.GSTDetail.PurchaseValue == null ? (decimal?)null : ( RptGSTAdjustment.GSTDetail.PurchaseValue ?? decimal.Zero ) - ( TaxAmount ?? decimal.Zero ); } }
 
         /// <summary>
         /// Sale value total with Tax Exclusive.
         /// </summary>
-        /// Y10363 FY12 R1 RF Web Component Uplift - W11524 1.195 Updated code to build
         public decimal? SaleValueExcludeTax { get { return RptGSTAdjustment.GSTDetail.SaleValue == null ? (decimal?)null : ( RptGSTAdjustment.GSTDetail.SaleValue ?? decimal.Zero ) - ( TaxAmount ?? decimal.Zero ); } }
 
         #endregion
