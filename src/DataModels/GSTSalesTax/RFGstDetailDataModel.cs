@@ -8,7 +8,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
     /// <summary>
     ///   GST Detail data model.
     /// </summary>
-    /// TRAC F13932 FY13 UITC Web Components Upgrade
     public class RFGstDetailDataModel : RFGstSummaryDataModel
     {
         private IRptGSTDetail RptGSTDetail;
