@@ -62,7 +62,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
 
         /// <summary>
         /// Groupiong data Model for account in reports
-        /// C4W-6306
         /// </summary>
         public RFBalanceSheetAccountGroupingDataModel BalanceSheetAccountGroupingDataModel
         {
@@ -79,7 +78,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
 
         /// <summary>
         /// Groupiong data Model for Categories in reports
-        /// C4W-6306
         /// </summary>
         public RFCategoriesBalanceSheetCategoriesGroupingDataModel CategoriesBalanceSheetCategoriesGroupingDataModel
         {
