@@ -111,7 +111,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Categories
         {
             get
             {
-                if (CategoriesBalanceSheetModel.AccountType != 2)
+                if (CategoriesBalanceSheetModel.AccountType != (int)AccountType.Liability)
                 {
                     return Visibility.Visible;
                 }
