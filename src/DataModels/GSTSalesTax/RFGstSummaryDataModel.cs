@@ -131,8 +131,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
                     decimal saleValue = SaleValue ?? 0;
                     decimal taxAmount = TaxAmount ?? decimal.Zero;
 
-                    decimal saleValueExcludeTax = saleValue - taxAmount;
-                    return saleValueExcludeTax;
+                    return saleValue - taxAmount;
                 }
             }
         }
@@ -179,8 +178,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
                     decimal purchaseValue =PurchaseValue ?? 0;
                     decimal taxAmount= TaxAmount ?? decimal.Zero;
 
-                    decimal purchaseValueExcludeTax = purchaseValue - taxAmount;
-                    return purchaseValueExcludeTax;
+                    return purchaseValue - taxAmount;
                 }
             }
         }
