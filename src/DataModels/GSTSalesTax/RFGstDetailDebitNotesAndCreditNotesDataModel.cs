@@ -98,8 +98,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.GSTSalesTax
                 if (PurchaseValue == null)
                     return null;
 
-                decimal value = TaxCode == "IMP" ? (PurchaseValue ?? 0) - taxPaid : (PurchaseValue ?? 0);
-                return value;
+                return TaxCode == "IMP" ? (PurchaseValue ?? 0) - taxPaid : (PurchaseValue ?? 0);
             }
         }
 
