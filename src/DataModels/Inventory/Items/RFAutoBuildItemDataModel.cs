@@ -5,7 +5,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory.Items
 {
     /// <summary>
     ///     Data model for the Auto Build report
-    ///     Feature F12869 - Auto Built Sale
     /// </summary>
     public class RFAutoBuildItemDataModel : RFDataModel
     {
