@@ -26,7 +26,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory.Items
 
         /// <summary>
         /// This is a property used for object reference checks, if a new object is created when its already in the system
-        /// it uses this property to reference the old object.  Space is correct for FY13 UITC TRAC F13205
+        /// it uses this property to reference the old object.
         /// </summary>
         public override int Id { get { return Record.Id; } }
 
