@@ -6,9 +6,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory
     /// <summary>
     ///   Data model for the RfPriceList detail report
     /// </summary>
-    /// <remarks>
-    ///  Y10304, Y10281, Y10841, Y10843, Y10442 - FY11 RF web uplift project, refactored
-    /// </remarks>
     public class RFPriceListDetailDataModel : RFDataModel
     {
         /// <summary>

@@ -7,9 +7,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory
     /// <summary>
     ///   Data model for the RfPriceList summary report
     /// </summary>
-    /// <remarks>
-    ///  Y10303, Y10297, Y10841, Y10843, Y10286 - FY11 RF web uplift project, refactored
-    /// </remarks>
     public class RFPriceListSummaryDataModel : RFDataModel
     {
         /// <summary>
