@@ -7,9 +7,6 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory
     /// <summary>
     ///     Web Portal RFToDoListStockAlert DataModel.
     /// </summary>
-    /// <remarks>
-    ///     TRAC W10622 FY12 Web Portal Refactorise Inventory ToDo Reports 
-    /// </remarks>
     public class RFToDoListStockAlertDataModel : RFDataModel
     {
         /// <summary>
