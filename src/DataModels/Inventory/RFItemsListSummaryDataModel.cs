@@ -155,7 +155,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Inventory
         [ProductRestrictions(ProductCode.Premium)]
         public RFLocationDataModel Location
         {
-            get { return _location ?? (_location = new RFLocationDataModel((IRptLocation)this.Record.Location)); }
+            get { return _location ?? (_location = new RFLocationDataModel(this.Record.Location)); }
         }
 
         public RFItemsListGroupDataModel GroupBy { get; set; }
