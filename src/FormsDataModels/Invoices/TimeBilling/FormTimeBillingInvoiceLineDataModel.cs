@@ -15,7 +15,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.TimeBilling
     }
 
     public FormTimeBillingInvoiceLineDataModel(IFrmTimeBillingInvoiceLines line)
-      : base((VALNEVIK.Huxley.Presentation.API.PresentationEntities.ILookupKey) line)
+      : base(line)
     {
       this.FrmTimeBillingInvoiceLines = line;
     }
