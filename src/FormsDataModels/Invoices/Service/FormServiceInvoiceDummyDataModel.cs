@@ -16,12 +16,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.Service
         {
           FormServiceInvoiceDummyDataModel dummyDataModel = this;
           List<FormServiceInvoiceLineDummyDataModel> invoiceLineDummyDataModelList = new List<FormServiceInvoiceLineDummyDataModel>();
-          FormServiceInvoiceLineDummyDataModel invoiceLineDummyDataModel1 = new FormServiceInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel1);
-          FormServiceInvoiceLineDummyDataModel invoiceLineDummyDataModel2 = new FormServiceInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel2);
-          FormServiceInvoiceLineDummyDataModel invoiceLineDummyDataModel3 = new FormServiceInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel3);
+          invoiceLineDummyDataModelList.Add(new FormServiceInvoiceLineDummyDataModel());
+          invoiceLineDummyDataModelList.Add(new FormServiceInvoiceLineDummyDataModel());
+          invoiceLineDummyDataModelList.Add(new FormServiceInvoiceLineDummyDataModel());
           List<FormServiceInvoiceLineDummyDataModel> invoiceLineDummyDataModelList1 = invoiceLineDummyDataModelList;
           dummyDataModel._lstServiceLines = invoiceLineDummyDataModelList1;
           lstServiceLines = invoiceLineDummyDataModelList1;

@@ -16,14 +16,10 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Invoices.TimeBilling
         {
           FormTimeBillingInvoiceDummyDataModel invoiceDummyDataModel = this;
           List<FormTimeBillingInvoiceLineDummyDataModel> invoiceLineDummyDataModelList = new List<FormTimeBillingInvoiceLineDummyDataModel>();
-          FormTimeBillingInvoiceLineDummyDataModel invoiceLineDummyDataModel1 = new FormTimeBillingInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel1);
-          FormTimeBillingInvoiceLineDummyDataModel invoiceLineDummyDataModel2 = new FormTimeBillingInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel2);
-          FormTimeBillingInvoiceLineDummyDataModel invoiceLineDummyDataModel3 = new FormTimeBillingInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel3);
-          FormTimeBillingInvoiceLineDummyDataModel invoiceLineDummyDataModel4 = new FormTimeBillingInvoiceLineDummyDataModel();
-          invoiceLineDummyDataModelList.Add(invoiceLineDummyDataModel4);
+          invoiceLineDummyDataModelList.Add(new FormTimeBillingInvoiceLineDummyDataModel());
+          invoiceLineDummyDataModelList.Add(new FormTimeBillingInvoiceLineDummyDataModel());
+          invoiceLineDummyDataModelList.Add(new FormTimeBillingInvoiceLineDummyDataModel());
+          invoiceLineDummyDataModelList.Add(new FormTimeBillingInvoiceLineDummyDataModel());
           invoiceDummyDataModel.lstTimeBillingLines = invoiceLineDummyDataModelList;
         }
         return this.lstTimeBillingLines.Cast<IFrmTimeBillingInvoiceLines>();
