@@ -65,12 +65,12 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Receipts
                     decimal wholePart = Math.Truncate(amount);
                     string wholePartText = wholePart != 0 ? wholePart.ToString("C0") : "None";
 
-                    decimal voodooPart = Math.Truncate((amount - wholePart) * 100);
-                    string voodooPartText = voodooPart != 0 ?
-                        string.Format("{0}/100 Dollars", voodooPart) :
+                    decimal centsPart = Math.Truncate((amount - wholePart) * 100);
+                    string centsPartText = centsPart != 0 ?
+                        string.Format("{0}/100 Dollars", centsPart) :
                         "No/100 Dollars";
 
-                    return string.Format("{0} and {1}", wholePartText, voodooPartText);
+                    return string.Format("{0} and {1}", wholePartText, centsPartText);
                 }
 
                 return string.Empty;
