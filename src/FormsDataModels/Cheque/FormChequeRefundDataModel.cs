@@ -68,9 +68,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
                 if (_chequeRefundLines == null)
                 {
                     _chequeRefundLines = new List<FormChequeRefundLineDataModel>();
-                    foreach (var customListValue in ChequeRefund.LaserChequeRefundLines)
+                    foreach (var line in ChequeRefund.LaserChequeRefundLines)
                     {
-                        _chequeRefundLines.Add(new FormChequeRefundLineDataModel(customListValue));
+                        _chequeRefundLines.Add(new FormChequeRefundLineDataModel(line));
                     }
                 }
 

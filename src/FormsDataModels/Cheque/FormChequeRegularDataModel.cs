@@ -68,9 +68,9 @@ namespace VALNEVIK.Huxley.RF.Data.Models.FormsDataModels.Cheque
                 if (_chequeRegularLine == null)
                 {
                     _chequeRegularLine = new List<FormChequeRegularLineDataModel>();
-                    foreach (var customListValue in ChequeRegular.LaserChequeRegularLines)
+                    foreach (var line in ChequeRegular.LaserChequeRegularLines)
                     {
-                        _chequeRegularLine.Add(new FormChequeRegularLineDataModel(customListValue));
+                        _chequeRegularLine.Add(new FormChequeRegularLineDataModel(line));
                     }
                 }
 
