@@ -2,7 +2,6 @@ using System;
 
 using VALNEVIK.Huxley.API.Configuration;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
-using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Locations;
 using VALNEVIK.Huxley.Report.API.Entities;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Base;
 using VALNEVIK.Huxley.RF.Data.Models.DataModels.Common;
