@@ -5,7 +5,9 @@ using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.Report.API.Entities;
+using VALNEVIK.Huxley.Report.API.FilterProperties.Sales;
 using VALNEVIK.Huxley.RF.Data.Models.DataModelsService;
 using Xunit;
 
@@ -118,6 +120,25 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             var ageing = RFDataViewModelFactory.GetReceivablesAgeingSummaryDataModels(To, false, false, null).Single();
 
             Assert.Equal((decimal)expected, ageing.Period1);
+        }
+
+        // The item sales summary shows a margin only for an inventoried item, and none for a line without an item.
+        [Theory]
+        [InlineData(true, 50, 25)]
+        [InlineData(false, 0, 0)]
+        public void ItemSaleSummaryShowsAMarginOnlyForAnInventoriedItem(bool withItem, int margin, int percent)
+        {
+            var company = new SmallCompany();
+            company.Host.Put(InMemoryHost.Row<IRptCompositeRecords<IRptItemSaleSummary>>(new
+            {
+                Records = new[] { InMemoryHost.Row<IRptItemSaleSummary>(new { Id = 1, SaleAmount = SmallCompany.Amount(200m), CostOfSale = 150m, Item = withItem ? InMemoryHost.Row<IRptItemSummary>(new { Id = 5, IsInventoried = true }) : null }) },
+            }));
+            company.Start();
+
+            var sale = RFDataViewModelFactory.GetItemSaleSummaryViewModels(From, To, SaleReportStatus.Open, new RfItemSaleSummaryFilterProperties()).Single();
+
+            Assert.Equal(margin, sale.ProfitMargin);
+            Assert.Equal(percent, sale.PercentOfProfitMargin);
         }
     }
 }

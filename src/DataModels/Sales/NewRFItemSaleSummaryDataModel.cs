@@ -211,7 +211,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 if (Status == SaleReportStatus.RecurringInvoice 
                     || Status == SaleReportStatus.RecurringEstimate 
-                    || !Item.IsInventoried)
+                    || Item?.IsInventoried != true)
                     return 0;
                 
                 if (ProfitMargin != 0.0M && TotalOfSaleAmount != 0.0M) 
@@ -228,7 +228,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 if (Status == SaleReportStatus.RecurringInvoice 
                     || Status == SaleReportStatus.RecurringEstimate 
-                    || !Item.IsInventoried)
+                    || Item?.IsInventoried != true)
                     return 0.0M;
 
                 return (TotalOfSaleAmount - TotalOfCostOfSale);
