@@ -4,6 +4,7 @@ using VALNEVIK.Huxley.API.Core;
 using VALNEVIK.Huxley.Host.InMemory;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Cards;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Jobs;
+using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Locations;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Sales;
 using VALNEVIK.Huxley.Presentation.API.Reporting.Reports.Inventory;
 using VALNEVIK.Huxley.Report.API.Entities;
@@ -122,23 +123,23 @@ namespace VALNEVIK.Huxley.RF.Data.Models.Tests
             Assert.Equal((decimal)expected, ageing.Period1);
         }
 
-        // The item sales summary shows a margin only for an inventoried item, and none for a line without an item.
+        // The item sales summary and detail show a margin only for an inventoried item, and none for a line without an item.
         [Theory]
         [InlineData(true, 50, 25)]
         [InlineData(false, 0, 0)]
-        public void ItemSaleSummaryShowsAMarginOnlyForAnInventoriedItem(bool withItem, int margin, int percent)
+        public void ItemSalesShowAMarginOnlyForAnInventoriedItem(bool withItem, int margin, int percent)
         {
+            var item = withItem ? InMemoryHost.Row<IRptItemSummary>(new { Id = 5, IsInventoried = true }) : null;
             var company = new SmallCompany();
-            company.Host.Put(InMemoryHost.Row<IRptCompositeRecords<IRptItemSaleSummary>>(new
-            {
-                Records = new[] { InMemoryHost.Row<IRptItemSaleSummary>(new { Id = 1, SaleAmount = SmallCompany.Amount(200m), CostOfSale = 150m, Item = withItem ? InMemoryHost.Row<IRptItemSummary>(new { Id = 5, IsInventoried = true }) : null }) },
-            }));
+            company.Host.Put(
+                InMemoryHost.Row<IRptCompositeRecords<IRptItemSaleSummary>>(new { Records = new[] { InMemoryHost.Row<IRptItemSaleSummary>(new { Id = 1, SaleAmount = SmallCompany.Amount(200m), CostOfSale = 150m, Item = item }) } }),
+                InMemoryHost.Row<IRptItemSaleDetail>(new { Id = 2, SaleAmount = SmallCompany.Amount(200m), CostOfSale = 150m, Line = InMemoryHost.Row<IRptItemSaleLine>(new { Item = item }) }));
             company.Start();
 
             var sale = RFDataViewModelFactory.GetItemSaleSummaryViewModels(From, To, SaleReportStatus.Open, new RfItemSaleSummaryFilterProperties()).Single();
+            var detail = RFDataViewModelFactory.GetItemSaleDetailViewModels(From, To, SaleReportStatus.Open).Single();
 
-            Assert.Equal(margin, sale.ProfitMargin);
-            Assert.Equal(percent, sale.PercentOfProfitMargin);
+            Assert.Equal(new decimal?[] { margin, percent, margin, percent }, new decimal?[] { sale.ProfitMargin, sale.PercentOfProfitMargin, detail.ProfitMargin, detail.PercentOfProfitMargin });
         }
     }
 }

@@ -153,7 +153,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
                 // intrastat will have 0 in the sales amount in local amount field when you do multicurrency transactions
                 return this.Status != SaleReportStatus.Intrastat
                        && this.Status != SaleReportStatus.TransactionJournal
-                       && this.Item.IsInventoried
+                       && this.Item?.IsInventoried == true
                            ? (this.SaleDetail.SaleAmount.ValueInLocalCurrency == 0)
                                  ? (decimal?)null
                                  : this.ProfitMargin / this.SaleDetail.SaleAmount.ValueInLocalCurrency * 100
@@ -168,7 +168,7 @@ namespace VALNEVIK.Huxley.RF.Data.Models.DataModels.Sales
             {
                 return this.Status != SaleReportStatus.Intrastat
                        && this.Status != SaleReportStatus.TransactionJournal
-                       && this.Item.IsInventoried
+                       && this.Item?.IsInventoried == true
                        ? this.SaleDetail.SaleAmount.ValueInLocalCurrency
                             - this.SaleDetail.CostOfSale
                        : 0;
